@@ -1,0 +1,88 @@
+using System;
+using System.Windows;
+using System.ServiceModel;
+using System.ServiceModel.Dispatcher;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.Web;    
+
+namespace UblToExcel
+{
+    public class App : Application
+    {
+        public static BasicHttpBinding Binding
+        {
+            get
+            {
+                var biz = new BasicHttpBinding();
+                biz.Name = "EFaturaEDMBinding";
+                biz.CloseTimeout = TimeSpan.FromMinutes(1);
+                biz.OpenTimeout = TimeSpan.FromMinutes(1);
+                biz.ReceiveTimeout = TimeSpan.FromMinutes(10);
+                biz.SendTimeout = TimeSpan.FromMinutes(10);
+                biz.AllowCookies = false;
+                biz.BypassProxyOnLocal = false;
+                biz.HostNameComparisonMode = HostNameComparisonMode.StrongWildcard;
+                biz.MaxBufferSize = 4096 * 1024 * 100;
+                biz.MaxReceivedMessageSize = 4096 * 1024 * 100;
+                biz.MessageEncoding = WSMessageEncoding.Text;
+                biz.TextEncoding = System.Text.Encoding.UTF8;
+                biz.TransferMode = TransferMode.Buffered;
+                biz.UseDefaultWebProxy = true;
+                biz.Security.Mode = BasicHttpSecurityMode.Transport;
+                biz.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+                return biz;
+            }
+        }
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "5.0.0.0")]
+        public void InitializeComponent() {
+            
+            this.StartupUri = new System.Uri("MainWindow.xaml", System.UriKind.Relative);
+            
+        }
+        
+        /// <summary>
+        /// Application Entry Point.
+        /// </summary>
+        [System.STAThreadAttribute()]
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "5.0.0.0")]
+        public static void Main() {
+            UblToExcel.App app = new UblToExcel.App();
+            app.InitializeComponent();
+            app.Run();
+        }
+    }
+    public class HYMessageInspector : IClientMessageInspector
+    {
+        public Object BeforeSendRequest(ref Message request,IClientChannel channel)
+        {
+            return null;
+        }
+                
+        public void AfterReceiveReply(ref Message reply, Object correlationState)
+        {
+        }
+    }
+
+        public class InspectorBehavior : IEndpointBehavior
+        {
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
+            { }
+
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+            {
+                clientRuntime.ClientMessageInspectors.Add(new HYMessageInspector());
+            }
+
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            { }
+
+            public void Validate(ServiceEndpoint endpoint)
+            { }
+        }
+    }
