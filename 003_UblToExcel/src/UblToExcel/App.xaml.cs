@@ -22,7 +22,6 @@ namespace UblToExcel
                 biz.SendTimeout = TimeSpan.FromMinutes(10);
                 biz.AllowCookies = false;
                 biz.BypassProxyOnLocal = false;
-                biz.HostNameComparisonMode = HostNameComparisonMode.StrongWildcard;
                 biz.MaxBufferSize = 4096 * 1024 * 100;
                 biz.MaxReceivedMessageSize = 4096 * 1024 * 100;
                 biz.MessageEncoding = WSMessageEncoding.Text;
