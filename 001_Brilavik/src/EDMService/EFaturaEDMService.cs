@@ -74,7 +74,7 @@ namespace EDMService
     }
     [GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
     [DebuggerStepThrough]
-    public class EFaturaEDMPortClient : ClientBase<EFaturaEDMPort>, EFaturaEDMPort
+    public partial class EFaturaEDMPortClient : ClientBase<EFaturaEDMPort>, EFaturaEDMPort
     {
         [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
         Task<EDM_LoginResponseMessage> EFaturaEDMPort.LoginAsync(EDM_LoginRequestMessage request)
