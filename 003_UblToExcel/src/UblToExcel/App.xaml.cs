@@ -29,7 +29,7 @@ namespace UblToExcel
                 biz.TransferMode = TransferMode.Buffered;
                 biz.UseDefaultWebProxy = true;
                 biz.Security.Mode = BasicHttpSecurityMode.Transport;
-                biz.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+                biz.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
                 return biz;
             }
         }

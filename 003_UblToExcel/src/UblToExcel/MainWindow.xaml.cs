@@ -1691,8 +1691,8 @@ namespace UblToExcel
                 this.cmbVKFt.ItemsSource = combotable;
 
               
-                this.cmbVKFt.SelectedIndex = UblToExcel.Properties.Settings1.Default.FTCol1;
-                this.cmbTcFt.SelectedIndex = UblToExcel.Properties.Settings1.Default.FTCol2;
+                this.cmbVKFt.SelectedIndex = this.rdOut.IsChecked == true ? UblToExcel.Properties.Settings1.Default.FTCol3 : UblToExcel.Properties.Settings1.Default.FTCol1;
+                this.cmbTcFt.SelectedIndex = this.rdOut.IsChecked == true ? UblToExcel.Properties.Settings1.Default.FTCol4 : UblToExcel.Properties.Settings1.Default.FTCol2;
          
 
                 this.gridMerger.IsEnabled = true;

@@ -185,7 +185,7 @@ namespace UblToExcel.Codes
                 if (string.IsNullOrWhiteSpace(GetRequestHeader.SESSION_ID))
                 {
                     EDMService.LoginResponse resp = (await _service.LoginAsync(loginRequest)).LoginResponse;
-                    if (!string.IsNullOrEmpty(resp.SESSION_ID) || resp.SESSION_ID != "0")
+                    if (!string.IsNullOrEmpty(resp.SESSION_ID) && resp.SESSION_ID != "0")
                     {
                         _requestHeader.SESSION_ID = resp.SESSION_ID;
                     }
@@ -271,7 +271,7 @@ namespace UblToExcel.Codes
                 if (string.IsNullOrWhiteSpace(GetRequestHeader.SESSION_ID))
                 {
                     EDMService.LoginResponse resp = (await _service.LoginAsync(loginRequest)).LoginResponse;
-                    if (!string.IsNullOrEmpty(resp.SESSION_ID) || resp.SESSION_ID != "0")
+                    if (!string.IsNullOrEmpty(resp.SESSION_ID) && resp.SESSION_ID != "0")
                     {
                         _requestHeader.SESSION_ID = resp.SESSION_ID;
                     }

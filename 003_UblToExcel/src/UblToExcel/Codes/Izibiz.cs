@@ -269,7 +269,7 @@ namespace UblToExcel.Codes
                     }
                     catch (Exception ex4)
                     { }
-                    var invoices2 = res2?.INVOICE.ToList();
+                    var invoices2 = res2?.INVOICE?.ToList();
                     if (invoices2 != null)
                     {
                         foreach (INVOICE invoice in invoices)
