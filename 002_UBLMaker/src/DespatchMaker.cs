@@ -610,7 +610,7 @@ namespace UBLMaker
                     var equipment = new DespatchAdvice21.TransportEquipmentType();
                     equipment.ID = new DespatchAdvice21.IDType()
                     {
-                        schemeAgencyID = "DORSEPLAKA",
+                        schemeID = "DORSEPLAKA",
                         Value = sip.GetValue("DorsePLK")?.ToString() ?? ""
                     };
                     handlingUnit.TransportEquipment = new DespatchAdvice21.TransportEquipmentType[] { equipment };

@@ -637,7 +637,7 @@ namespace UBLMaker
                     {
                         paymentTerm.PaymentDueDate = new Invoice21.PaymentDueDateType
                         {
-                            Value = DateTime.ParseExact(JsonInvoice.GetValue("payDue")?.ToString() ?? "", "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"))
+                            Value = DateTime.ParseExact(Duedate, "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"))
                         };
                         addToList = true;
                     }

@@ -50,12 +50,10 @@ namespace UBLMaker
         private Invoice21.UBLVersionIDType UBLVersionIDType => new Invoice21.UBLVersionIDType() { Value = "2.1" };
         private Invoice21.DocumentCurrencyCodeType DocCurrenct => String.IsNullOrWhiteSpace(ProfileType) ? null : new Invoice21.DocumentCurrencyCodeType() { Value = Currency };
         /// <summary>
-        /// Each read builds a new list holding only the design reference made from DesignEmby.
+        /// Built once in FromJson with the design reference made from DesignEmby first; later
+        /// references are appended after it.
         /// </summary>
-        private List<Invoice21.DocumentReferenceType> DocumentReferences => new List<Invoice21.DocumentReferenceType>()
-        {
-            new Invoice.ReceiptDesign(DesignEmby).DocumentReference
-        };
+        private List<Invoice21.DocumentReferenceType> DocumentReferences { get; set; }
         /// <summary>
         /// Builds a new InvoiceType from the stored parts. Derived values such as ID and UUID are
         /// built again on each call.
@@ -101,6 +99,7 @@ namespace UBLMaker
         {
             SmmMaker eSMMInvoice = new SmmMaker();
             eSMMInvoice.DesignEmby = emDesign;
+            eSMMInvoice.DocumentReferences = new List<Invoice21.DocumentReferenceType>() { new Invoice.ReceiptDesign(emDesign).DocumentReference };
 
             var rcvr = (Newtonsoft.Json.Linq.JObject)JsonInvoice.GetValue("receiver");
             if (rcvr != null)
@@ -191,17 +190,17 @@ namespace UBLMaker
             eSMMInvoice.Type = JsonInvoice.GetValue("invoiceType")?.ToString() ?? "";
             string eArchieveType = JsonInvoice.GetValue("sentType")?.ToString() ?? "";
             string eArchieveType2 = JsonInvoice.GetValue("earsivSentType")?.ToString() ?? "";
-            if (eArchieveType == "E_ARCHIEVE")
-            {
-                var eArReceiptRef = new Invoice.DocumentReference() { ID = Guid.NewGuid().ToString(), IssueDate = eSMMInvoice.Date, DocTypeCode = "EARSIV_TYPE", DocType = eArchieveType2 };
-                eSMMInvoice.DocumentReferences.Add(eArReceiptRef.DocumentRefType);
-            }
 
             // The format must match exactly, for example "2020-01-31 14:05:00". A missing
             // invoiceDate becomes "" and throws FormatException. Date and Time are both parsed
             // from this one value.
             eSMMInvoice.Date = DateTime.ParseExact(JsonInvoice.GetValue("invoiceDate")?.ToString() ?? "", "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.GetCultureInfo("tr"));
             eSMMInvoice.Time = DateTime.ParseExact(JsonInvoice.GetValue("invoiceDate")?.ToString() ?? "", "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.GetCultureInfo("tr"));
+            if (eArchieveType == "E_ARCHIEVE")
+            {
+                var eArReceiptRef = new Invoice.DocumentReference() { ID = Guid.NewGuid().ToString(), IssueDate = eSMMInvoice.Date, DocTypeCode = "EARSIV_TYPE", DocType = eArchieveType2 };
+                eSMMInvoice.DocumentReferences.Add(eArReceiptRef.DocumentRefType);
+            }
             eSMMInvoice.IDPrefix = JsonInvoice.GetValue("Prefix")?.ToString() ?? "";
             eSMMInvoice.SeriNo = JsonInvoice.GetValue("SerialNo")?.ToString() ?? "";
             eSMMInvoice.Currency = JsonInvoice.GetValue("currencyUnit")?.ToString() ?? "";

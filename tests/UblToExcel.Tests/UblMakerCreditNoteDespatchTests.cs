@@ -185,7 +185,7 @@ namespace UblToExcel.Tests
                     S(x, stage + "cac:DriverPerson/cbc:FamilyName"), S(x, stage + "cac:DriverPerson/cbc:Title"), S(x, stage + "cac:DriverPerson/cbc:NationalityID"),
                     S(x, "cac:Shipment/cac:Delivery/cac:CarrierParty/cac:PartyIdentification/cbc:ID"), S(x, "cac:Shipment/cac:Delivery/cac:CarrierParty/cac:PartyName/cbc:Name"),
                     S(x, "cac:Shipment/cac:TransportHandlingUnit/cac:TransportEquipment/cbc:ID"),
-                    S(x, "cac:Shipment/cac:TransportHandlingUnit/cac:TransportEquipment/cbc:ID/@schemeAgencyID"),
+                    S(x, "cac:Shipment/cac:TransportHandlingUnit/cac:TransportEquipment/cbc:ID/@schemeID"),
                     S(x, "cac:Shipment/cac:Delivery/cac:Despatch/cbc:ActualDespatchDate") });
             Assert.StartsWith("08:15:00", S(x, "cac:Shipment/cac:Delivery/cac:Despatch/cbc:ActualDespatchTime"));
 

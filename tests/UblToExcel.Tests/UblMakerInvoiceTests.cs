@@ -28,6 +28,7 @@ namespace UblToExcel.Tests
             invoiceScenario: 'TEMELFATURA', invoiceType: 'SATIS', invoiceDate: '2026-03-10 11:40:00',
             Prefix: 'ORN', SerialNo: '000000015', currencyUnit: 'TRY', Notes: ['Mart 2026'],
             Despatch: [ { DespatchID: 'IRS2026000000005', DespatchDate: '2026-03-09 10:00:00' } ],
+            PaymentTerm: { Note: '30 gün vadeli', Percent: '2', Duedate: '2026-04-09 00:00:00' },
             lineExtensionAmount: 1001, taxExclusiveAmount: 1001, taxInclusiveAmount: 1181.2, payableAmount: 1181.2,
             invoiceLines: [
               { order: '1', name: 'Lisans', quantity: '2', unitOfMeasure: 'C62', price: '450.5', lineExtensionAmount: '901',
@@ -72,6 +73,9 @@ namespace UblToExcel.Tests
             Assert.Equal("100.1", allowance.Element(Cbc + "Amount").Value);
             Assert.Equal("100.1", xml.Element(Cac + "InvoiceLine").Element(Cac + "AllowanceCharge").Element(Cbc + "Amount").Value);
             Assert.Equal("IRS2026000000005", xml.Element(Cac + "DespatchDocumentReference").Element(Cbc + "ID").Value);
+            var terms = xml.Element(Cac + "PaymentTerms");
+            Assert.Equal(new[] { "30 gün vadeli", "2", "2026-04-09" }, new[] { terms.Element(Cbc + "Note").Value,
+                terms.Element(Cbc + "PenaltySurchargePercent").Value, terms.Element(Cbc + "PaymentDueDate").Value });
 
             var design = xml.Element(Cac + "AdditionalDocumentReference").Descendants(Cbc + "EmbeddedDocumentBinaryObject").Single();
             Assert.Equal("application/xml", design.Attribute("mimeCode").Value);
@@ -96,7 +100,7 @@ namespace UblToExcel.Tests
             var json = JObject.Parse(@"{
                 sender: { taxNumber: '12345678950', firstName: 'Ayşe', familyName: 'Yılmaz', taxOffice: 'Çankaya', city: 'Ankara' },
                 receiver: { taxNumber: '7310012345', name: 'Örnek Yazılım Ltd. Şti.', taxOffice: 'Zincirlikuyu', city: 'İstanbul' },
-                invoiceType: 'SATIS', invoiceDate: '2026-03-11 09:30:00', Prefix: 'SMM', SerialNo: '000000003', currencyUnit: 'TRY', Notes: [],
+                invoiceType: 'SATIS', sentType: 'E_ARCHIEVE', earsivSentType: 'ELEKTRONIK', invoiceDate: '2026-03-11 09:30:00', Prefix: 'SMM', SerialNo: '000000003', currencyUnit: 'TRY', Notes: [],
                 lineExtensionAmount: 5000, taxExclusiveAmount: 5000, taxInclusiveAmount: 6000, payableAmount: 5000, mainTaxTotal: 1000,
                 invoiceLines: [ { order: '1', name: 'Danışmanlık', quantity: '1', unitOfMeasure: 'C62', price: '5000', lineExtensionAmount: '5000', taxAmount: '1000',
                   taxes: [ { taxCode: '0015', taxPercentage: '20', taxableAmount: '5000', taxAmount: '1000' } ] } ] }");
@@ -110,6 +114,12 @@ namespace UblToExcel.Tests
             Assert.Equal("1000", taxTotal.Element(Cbc + "TaxAmount").Value);
             Assert.Equal("20", taxTotal.Element(Cac + "TaxSubtotal").Element(Cbc + "Percent").Value);
             Assert.Equal("1", xml.Element(Cbc + "LineCountNumeric").Value);
+            // The design comes first, then the e-archive reference dated as the receipt.
+            var refs = xml.Elements(Cac + "AdditionalDocumentReference").ToList();
+            Assert.Equal(2, refs.Count);
+            Assert.Equal("XSLT", refs[0].Element(Cbc + "DocumentType").Value);
+            Assert.Equal(new[] { "EARSIV_TYPE", "ELEKTRONIK", "2026-03-11" }, new[] { refs[1].Element(Cbc + "DocumentTypeCode").Value,
+                refs[1].Element(Cbc + "DocumentType").Value, refs[1].Element(Cbc + "IssueDate").Value });
         }
 
         static string Data(string name) => Encoding.UTF8.GetString(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "data", name)));

@@ -32,7 +32,6 @@ namespace UBLMaker
     public abstract class UblIdentifier
     {
         [XmlAttribute] public string schemeID { get; set; }
-        [XmlAttribute] public string schemeAgencyID { get; set; }
         [XmlText] public string Value { get; set; }
     }
 

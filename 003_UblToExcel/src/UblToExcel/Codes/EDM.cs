@@ -79,26 +79,26 @@ namespace UblToExcel.Codes
             var listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             // The service returns at most 500 invoices per call, so a full page means more may
             // follow; a shorter page ends the loop.
-            while (listo.Count == 500)
+            while (listo?.Count == 500)
             {
                 foreach (var vvv in listo)
                 {
-                    // Contains compares by reference unless INVOICE overrides Equals, so whether
-                    // refetched invoices count as duplicates depends on that type.
-                    if (!listing.Contains(vvv))
+                    if (!listing.Any(x => x.UUID == vvv.UUID))
                     {
                         listing.Add(vvv);
                     }
                 }
                 // The next page starts at the last invoice's issue date rather than just after it,
-                // so invoices sharing that timestamp are fetched again; the Contains checks above
+                // so invoices sharing that timestamp are fetched again; the UUID checks above
                 // drop the repeats.
                 dt1 = listo.Last().HEADER.ISSUE_DATE;
                 listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             }
+            // A failed login or query gives null, which the caller reports as no invoices found.
+            if (listo == null) return null;
             foreach (var vvv in listo)
             {
-                if (!listing.Contains(vvv))
+                if (!listing.Any(x => x.UUID == vvv.UUID))
                 {
                     listing.Add(vvv);
                 }

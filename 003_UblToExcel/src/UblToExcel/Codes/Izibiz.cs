@@ -76,25 +76,26 @@ namespace UblToExcel.Codes
 
             List<INVOICE> listing = new List<INVOICE>();
             var listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
-            // listo is null when login or the query fails, and Count then throws; a null result is
-            // not treated as an empty page.
-            while (listo.Count == 500)
+            // listo is null when login or the query fails; GetInvoices then returns null, which the
+            // caller reports as no invoices found.
+            while (listo?.Count == 500)
             {
                 foreach (var vvv in listo)
                 {
-                    if (!listing.Contains(vvv))
+                    if (!listing.Any(x => x.UUID == vvv.UUID))
                     { listing.Add(vvv); }
                 }
                 // The next page starts at the issue date of the last invoice returned, so invoices
-                // sharing that timestamp come back again; the Contains check above keeps them from
+                // sharing that timestamp come back again; the UUID check above keeps them from
                 // being added twice. A page of exactly 500 is taken to mean more remain, so a
                 // final page of 500 costs one extra call.
                 dt1 = listo.Last().HEADER.ISSUE_DATE;
                 listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             }
+            if (listo == null) return null;
             foreach (var vvv in listo)
             {
-                if (!listing.Contains(vvv))
+                if (!listing.Any(x => x.UUID == vvv.UUID))
                 { listing.Add(vvv); }
             }
 
