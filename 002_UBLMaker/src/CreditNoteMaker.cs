@@ -155,11 +155,9 @@ namespace UBLMaker
             creditNote.UBLVersionID = new UBLVersionIDType { Value = "2.1" };
             creditNote.CustomizationID = new CustomizationIDType { Value = "TR1.2.1" };
             creditNote.ProfileID = new ProfileIDType { Value = "EARSIVBELGE" };
-            // The ID is the prefix, then the four-digit year taken from the current clock rather
-            // than from IssueDate, then the serial part. Prefix "ABC" with serial "000000001" in
-            // 2024 gives "ABC2024000000001". A document issued late in one year and built early
-            // the next takes the later year.
-            creditNote.ID = new IDType { Value = Prefix + DateTime.Now.Year.ToString() + SerialNumberPart };
+            // The ID is the prefix, then the four-digit year of IssueDate, then the serial part.
+            // Prefix "ABC" with serial "000000001" issued in 2024 gives "ABC2024000000001".
+            creditNote.ID = new IDType { Value = Prefix + issueDateTime.Year.ToString() + SerialNumberPart };
             creditNote.CopyIndicator = new CopyIndicatorType { Value = IsCopy };
             creditNote.UUID = new UUIDType { Value = EttnNumber };
             // IssueDate keeps only the date part, while IssueTime receives the full value and

@@ -223,10 +223,9 @@ namespace UBLMaker
                 despatch.UBLVersionID = new DespatchAdvice21.UBLVersionIDType() { Value = "2.1" };
                 despatch.CustomizationID = new DespatchAdvice21.CustomizationIDType() { Value = "TR1.2.1" };
                 despatch.ProfileID = new DespatchAdvice21.ProfileIDType() { Value = "TEMELIRSALIYE" };
-                // The year comes from the current clock, not from IssueDate. A note issued late in
-                // one year and built early in the next gets the newer year, e.g. prefix "ABC",
-                // serial "000000001" gives "ABC2025000000001" when built in 2025.
-                despatch.ID = new DespatchAdvice21.IDType() { Value = pref + DateTime.Now.Year.ToString() + serno };
+                // The year comes from IssueDate, e.g. prefix "ABC", serial "000000001" gives
+                // "ABC2025000000001" when issued in 2025.
+                despatch.ID = new DespatchAdvice21.IDType() { Value = pref + issueDate.Year.ToString() + serno };
                 despatch.CopyIndicator = new DespatchAdvice21.CopyIndicatorType() { Value = isCopy };
                 despatch.UUID = new DespatchAdvice21.UUIDType() { Value = versionGUID };
                 despatch.IssueDate = new DespatchAdvice21.IssueDateType() { Value = issueDate.Date };

@@ -38,10 +38,9 @@ namespace UBLMaker
         Invoice21.UUIDType InvUUID { get; set; }
         /// <summary>
         /// Built again on each read as prefix + four-digit year + SeriNo, with the year taken from
-        /// the clock rather than from Date. Two reads on either side of a year change give
-        /// different IDs.
+        /// Date (the clock only when Date is unset).
         /// </summary>
-        Invoice21.IDType InvID { get => new Invoice21.IDType() { Value = this.IDPrefix + DateTime.Now.Year + this.SeriNo }; }
+        Invoice21.IDType InvID { get => new Invoice21.IDType() { Value = this.IDPrefix + (this.Date ?? DateTime.Now).Year + this.SeriNo }; }
         Invoice21.InvoiceTypeCodeType InvType { get => String.IsNullOrWhiteSpace(this.Type) ? null : new Invoice21.InvoiceTypeCodeType() { Value = this.Type }; }
         Invoice21.IssueDateType InvDate { get => !this.Date.HasValue ? null : new Invoice21.IssueDateType() { Value = this.Date.Value }; }
         Invoice21.IssueTimeType InvTime { get => !this.Time.HasValue ? null : new Invoice21.IssueTimeType() { Value = this.Time.Value }; }
@@ -334,7 +333,7 @@ namespace UBLMaker
 
                 var drfnc = new List<Invoice.DocumentReference>();
 
-                foreach (JObject drfO in dtnote)
+                foreach (JObject drfO in dtnote ?? new JArray())
                 {
                     var dn = new Invoice.DocumentReference()
                     {

@@ -28,10 +28,10 @@ namespace UBLMaker
         private UBLMaker.Invoice21.AllowanceChargeType[] Allowa { get; set; }
         private Invoice.DocumentReference DespatchRef { get; set; }
         /// <summary>
-        /// The year part comes from the clock when the ID is built, not from Date. The ID is
-        /// prefix, then the four year digits, then the serial number, with no separator.
+        /// The year part comes from Date. The ID is prefix, then the four year digits, then the
+        /// serial number, with no separator.
         /// </summary>
-        private Invoice21.IDType InvID => new Invoice21.IDType() { Value = IDPrefix + DateTime.Now.Year.ToString() + SeriNo };
+        private Invoice21.IDType InvID => new Invoice21.IDType() { Value = IDPrefix + Date.Year.ToString() + SeriNo };
         /// <summary>
         /// A fresh GUID is made on every read, so each MakeInvoice call gives the document a
         /// different UUID.
@@ -48,7 +48,7 @@ namespace UBLMaker
         private Invoice21.CopyIndicatorType CopyIndicator => new Invoice21.CopyIndicatorType() { Value = this.IsCopy };
         private Invoice21.CustomizationIDType CustomizationIDType => new Invoice21.CustomizationIDType() { Value = "TR1.2" };
         private Invoice21.UBLVersionIDType UBLVersionIDType => new Invoice21.UBLVersionIDType() { Value = "2.1" };
-        private Invoice21.DocumentCurrencyCodeType DocCurrenct => String.IsNullOrWhiteSpace(ProfileType) ? null : new Invoice21.DocumentCurrencyCodeType() { Value = Currency };
+        private Invoice21.DocumentCurrencyCodeType DocCurrenct => String.IsNullOrWhiteSpace(Currency) ? null : new Invoice21.DocumentCurrencyCodeType() { Value = Currency };
         /// <summary>
         /// Built once in FromJson with the design reference made from DesignEmby first; later
         /// references are appended after it.
@@ -143,6 +143,10 @@ namespace UBLMaker
 
                 // The district value is stored as the building name of the address.
                 eSMMInvoice.Customer.Adress.BuildingName = cust_district;
+                eSMMInvoice.Customer.Adress.PostalZone = cust_postalzone;
+                eSMMInvoice.Customer.Adress.InDoorNumber = cust_indoornumber;
+                eSMMInvoice.Customer.Adress.StreetName = cust_street;
+                eSMMInvoice.Customer.Adress.OutDoorNumber = cust_outdoornumber;
             }
 
             var snd = (Newtonsoft.Json.Linq.JObject)JsonInvoice.GetValue("sender");
@@ -181,6 +185,10 @@ namespace UBLMaker
                 eSMMInvoice.Seller.Fax = esnd_fax;
                 eSMMInvoice.Seller.Website = esnd_webSite;
                 eSMMInvoice.Seller.Adress.BuildingName = esnd_district;
+                eSMMInvoice.Seller.Adress.PostalZone = esnd_postalzone;
+                eSMMInvoice.Seller.Adress.InDoorNumber = esnd_indoornumber;
+                eSMMInvoice.Seller.Adress.StreetName = esnd_street;
+                eSMMInvoice.Seller.Adress.OutDoorNumber = esnd_outdoornumber;
             }
 
 

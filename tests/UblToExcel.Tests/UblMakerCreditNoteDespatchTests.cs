@@ -75,7 +75,7 @@ namespace UblToExcel.Tests
             var x = Xml(CreditNoteMaker.FromJson(Json(CreditNoteJson), "<xsl:stylesheet/>"));
 
             Assert.Equal(XName.Get("CreditNote", UblNs.CreditNote), x.Name);
-            Assert.Equal("MMK" + DateTime.Now.Year + "000000001", S(x, "cbc:ID"));
+            Assert.Equal("MMK2024000000001", S(x, "cbc:ID"));
             Assert.Equal(new[] { "EARSIVBELGE", "true", "3f2504e0-4f89-11d3-9a0c-0305e82c3301", "2024-03-05", "MUSTAHSILMAKBUZ" },
                 new[] { S(x, "cbc:ProfileID"), S(x, "cbc:CopyIndicator"), S(x, "cbc:UUID"), S(x, "cbc:IssueDate"), S(x, "cbc:CreditNoteTypeCode") });
             Assert.StartsWith("14:30:00", S(x, "cbc:IssueTime"));
@@ -166,7 +166,7 @@ namespace UblToExcel.Tests
             var x = Xml(DespatchMaker.FromJson(Json(DespatchJson), "<xsl:stylesheet/>"));
 
             Assert.Equal(XName.Get("DespatchAdvice", UblNs.DespatchAdvice), x.Name);
-            Assert.Equal(new[] { "IRS" + DateTime.Now.Year + "000000007", "TEMELIRSALIYE", "3f2504e0-4f89-11d3-9a0c-0305e82c3301", "2024-03-05", "SEVK", "İrsaliye notu" },
+            Assert.Equal(new[] { "IRS2024000000007", "TEMELIRSALIYE", "3f2504e0-4f89-11d3-9a0c-0305e82c3301", "2024-03-05", "SEVK", "İrsaliye notu" },
                 new[] { S(x, "cbc:ID"), S(x, "cbc:ProfileID"), S(x, "cbc:UUID"), S(x, "cbc:IssueDate"), S(x, "cbc:DespatchAdviceTypeCode"), S(x, "cbc:Note") });
 
             // "sender" supplies the despatch party, "receiver" the buyer and "receiverD" the delivery party.

@@ -50,7 +50,7 @@ namespace UblToExcel.Tests
             var xml = Serialize(InvoiceMaker.FromJson(InvoiceJson(), Design).MakeInvoice());
 
             Assert.Equal(Inv + "Invoice", xml.Name);
-            Assert.Equal("ORN" + DateTime.Now.Year + "000000015", xml.Element(Cbc + "ID").Value);
+            Assert.Equal("ORN2026000000015", xml.Element(Cbc + "ID").Value);
             Assert.Equal("2026-03-10", xml.Element(Cbc + "IssueDate").Value);
 
             var seller = xml.Element(Cac + "AccountingSupplierParty").Element(Cac + "Party");
@@ -80,6 +80,11 @@ namespace UblToExcel.Tests
             var design = xml.Element(Cac + "AdditionalDocumentReference").Descendants(Cbc + "EmbeddedDocumentBinaryObject").Single();
             Assert.Equal("application/xml", design.Attribute("mimeCode").Value);
             Assert.Equal(Design, Encoding.UTF8.GetString(Convert.FromBase64String(design.Value)));
+
+            // With neither addDespatchNote nor a Despatch list the invoice carries no despatch reference.
+            var noDespatch = InvoiceJson();
+            noDespatch.Remove("Despatch");
+            Assert.Null(Serialize(InvoiceMaker.FromJson(noDespatch, Design).MakeInvoice()).Element(Cac + "DespatchDocumentReference"));
         }
 
         [Fact]
@@ -99,7 +104,8 @@ namespace UblToExcel.Tests
         {
             var json = JObject.Parse(@"{
                 sender: { taxNumber: '12345678950', firstName: 'Ayşe', familyName: 'Yılmaz', taxOffice: 'Çankaya', city: 'Ankara' },
-                receiver: { taxNumber: '7310012345', name: 'Örnek Yazılım Ltd. Şti.', taxOffice: 'Zincirlikuyu', city: 'İstanbul' },
+                receiver: { taxNumber: '7310012345', name: 'Örnek Yazılım Ltd. Şti.', taxOffice: 'Zincirlikuyu', city: 'İstanbul',
+                  street: 'Büyükdere Cd.', postalzone: '34394', outdoornumber: '185', indoornumber: '7' },
                 invoiceType: 'SATIS', sentType: 'E_ARCHIEVE', earsivSentType: 'ELEKTRONIK', invoiceDate: '2026-03-11 09:30:00', Prefix: 'SMM', SerialNo: '000000003', currencyUnit: 'TRY', Notes: [],
                 lineExtensionAmount: 5000, taxExclusiveAmount: 5000, taxInclusiveAmount: 6000, payableAmount: 5000, mainTaxTotal: 1000,
                 invoiceLines: [ { order: '1', name: 'Danışmanlık', quantity: '1', unitOfMeasure: 'C62', price: '5000', lineExtensionAmount: '5000', taxAmount: '1000',
@@ -108,12 +114,14 @@ namespace UblToExcel.Tests
             var xml = Serialize(SmmMaker.FromJson(json, Design).MakeInvoice());
 
             Assert.Equal("ESMM", xml.Element(Cbc + "ProfileID").Value);
-            Assert.Equal("SMM" + DateTime.Now.Year + "000000003", xml.Element(Cbc + "ID").Value);
+            Assert.Equal("SMM2026000000003", xml.Element(Cbc + "ID").Value);
             Assert.Equal("TCKN", xml.Element(Cac + "AccountingSupplierParty").Descendants(Cbc + "ID").First().Attribute("schemeID").Value);
             var taxTotal = Assert.Single(xml.Elements(Cac + "TaxTotal"));
             Assert.Equal("1000", taxTotal.Element(Cbc + "TaxAmount").Value);
             Assert.Equal("20", taxTotal.Element(Cac + "TaxSubtotal").Element(Cbc + "Percent").Value);
             Assert.Equal("1", xml.Element(Cbc + "LineCountNumeric").Value);
+            var address = xml.Element(Cac + "AccountingCustomerParty").Element(Cac + "Party").Element(Cac + "PostalAddress");
+            Assert.Equal(new[] { "7", "Büyükdere Cd.", "185", "34394" }, new[] { "Room", "StreetName", "BuildingNumber", "PostalZone" }.Select(n => address.Element(Cbc + n).Value));
             // The design comes first, then the e-archive reference dated as the receipt.
             var refs = xml.Elements(Cac + "AdditionalDocumentReference").ToList();
             Assert.Equal(2, refs.Count);
