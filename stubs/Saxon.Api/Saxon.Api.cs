@@ -10,9 +10,12 @@ namespace Saxon.Api
 {
     public class Processor
     {
+        /// <summary>Resolves the URIs that stylesheets name, while compiling and while running.</summary>
+        public XmlResolver XmlResolver { get; set; } = new XmlUrlResolver();
+
         public XsltCompiler NewXsltCompiler()
         {
-            return new XsltCompiler();
+            return new XsltCompiler(this);
         }
 
         public Serializer NewSerializer()
@@ -23,42 +26,53 @@ namespace Saxon.Api
 
     public class XsltCompiler
     {
+        private readonly Processor processor;
+
+        internal XsltCompiler(Processor processor)
+        {
+            this.processor = processor;
+        }
+
         /// <summary>Compiles the stylesheet read from the reader.</summary>
         public XsltExecutable Compile(TextReader input)
         {
             var transform = new XslCompiledTransform();
             using (var reader = XmlReader.Create(input, new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse }))
             {
-                transform.Load(reader, new XsltSettings(true, false), new XmlUrlResolver());
+                transform.Load(reader, new XsltSettings(true, false), processor.XmlResolver);
             }
-            return new XsltExecutable(transform);
+            return new XsltExecutable(transform, processor.XmlResolver);
         }
     }
 
     public class XsltExecutable
     {
         private readonly XslCompiledTransform transform;
+        private readonly XmlResolver resolver;
 
-        internal XsltExecutable(XslCompiledTransform transform)
+        internal XsltExecutable(XslCompiledTransform transform, XmlResolver resolver)
         {
             this.transform = transform;
+            this.resolver = resolver;
         }
 
         public XsltTransformer Load()
         {
-            return new XsltTransformer(transform);
+            return new XsltTransformer(transform, resolver);
         }
     }
 
     public class XsltTransformer
     {
         private readonly XslCompiledTransform transform;
+        private readonly XmlResolver resolver;
         private Stream input;
         private Uri baseUri;
 
-        internal XsltTransformer(XslCompiledTransform transform)
+        internal XsltTransformer(XslCompiledTransform transform, XmlResolver resolver)
         {
             this.transform = transform;
+            this.resolver = resolver;
         }
 
         /// <summary>The source document, and the base URI its relative references resolve against.</summary>
@@ -72,8 +86,10 @@ namespace Saxon.Api
         public void Run(Serializer destination)
         {
             using (var reader = XmlReader.Create(input, new XmlReaderSettings(), baseUri?.AbsoluteUri))
+            using (var writer = XmlWriter.Create(destination.OutputWriter, transform.OutputSettings))
             {
-                transform.Transform(reader, null, destination.OutputWriter);
+                // document() calls resolve through the processor's resolver.
+                transform.Transform(reader, null, writer, resolver);
             }
         }
     }

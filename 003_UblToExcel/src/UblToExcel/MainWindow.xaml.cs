@@ -551,16 +551,18 @@ namespace UblToExcel
                     return;
                 }
 
+                StringBuilder errorr = new StringBuilder();
                 foreach (var inv in invs)
                 {
                     try
                     {
-                        ConvertUblMalzemeli(inv.Content, true, inv.HeaderStatus);
+                        errorr.Append(ConvertUblMalzemeli(inv.Content, true, inv.HeaderStatus));
                     } catch(Exception xxx)
                     {
-                       
+                        errorr.AppendLine(xxx.Message);
                     }
                 }
+                if (!string.IsNullOrWhiteSpace(errorr.ToString())) System.Windows.MessageBox.Show(errorr.ToString());
 
                 SaveMalzemeli(this.exceled);
                 this.exceled = new List<ExcelUBL>();
@@ -606,10 +608,12 @@ namespace UblToExcel
 
                 List<Invoce> invs = await entegrator.GetInvoices("OUT", date1.SelectedDate.Value, date2.SelectedDate.Value, withCancelled.IsChecked == true,txtName.Text, txtPass.Text);
 
+                StringBuilder errorr = new StringBuilder();
                 foreach (var inv in invs)
                 {
-                   ConvertUblMalzemeli(inv.Content, false, inv.HeaderStatus);
+                   errorr.Append(ConvertUblMalzemeli(inv.Content, false, inv.HeaderStatus));
                 }
+                if (!string.IsNullOrWhiteSpace(errorr.ToString())) System.Windows.MessageBox.Show(errorr.ToString());
 
                 SaveMalzemeli(this.exceled);
                 this.exceled = new List<ExcelUBL>();
@@ -668,6 +672,7 @@ namespace UblToExcel
 
                 path = file;
             }
+            else return;
 
             txtFt.Text = path;
 
@@ -866,7 +871,7 @@ namespace UblToExcel
                 }
                 else
                 {
-                    exub.Name2 = invoice.AccountingSupplierParty.Party.Person.FirstName.Value + " " + invoice.AccountingSupplierParty.Party.Person?.MiddleName?.Value + invoice.AccountingSupplierParty.Party.Person.FamilyName.Value;
+                    exub.Name2 = invoice.AccountingSupplierParty.Party.Person.FirstName.Value + " " + (invoice.AccountingSupplierParty.Party.Person?.MiddleName?.Value + " ").TrimStart() + invoice.AccountingSupplierParty.Party.Person.FamilyName.Value;
                     exub.Tc2 = vkn2;
                 }
 
@@ -877,7 +882,7 @@ namespace UblToExcel
                 }
                 else
                 {
-                    exub.Name1 = invoice.AccountingCustomerParty.Party.Person.FirstName.Value + " " + invoice.AccountingCustomerParty.Party.Person?.MiddleName?.Value + invoice.AccountingCustomerParty.Party.Person.FamilyName.Value;
+                    exub.Name1 = invoice.AccountingCustomerParty.Party.Person.FirstName.Value + " " + (invoice.AccountingCustomerParty.Party.Person?.MiddleName?.Value + " ").TrimStart() + invoice.AccountingCustomerParty.Party.Person.FamilyName.Value;
                     exub.Tc1 = vkn1;
                 }
 
@@ -1001,10 +1006,9 @@ namespace UblToExcel
                         mlzz.Matrah1 = M1;
                         mlzz.Matrah8 = M2;
                         mlzz.Matrah18 = M3;
-
-                        mlzz.Main = exub;
-                        exub.Malzemes.Add(mlzz);
                     }
+                    mlzz.Main = exub;
+                    exub.Malzemes.Add(mlzz);
                 }
 
                 if (string.IsNullOrWhiteSpace(exub.ErrorStatus))
@@ -1026,7 +1030,7 @@ namespace UblToExcel
             {
                 if (exub == null) exub = new ExcelUBL();
                 exub.ErrorStatus = "KONTROL EDİNİZ";
-                return string.Empty;
+                return errorr.AppendLine(exub.FNo).Append(" KONTROL EDİNİZ").ToString();
             }
         }
 
@@ -1073,6 +1077,7 @@ namespace UblToExcel
 
                 path = file;
             }
+            else return;
 
             txtFt.Text = path;
 
@@ -1378,7 +1383,7 @@ namespace UblToExcel
                 }
                 else
                 {
-                    exub.Name2 = invoice.AccountingSupplierParty.Party.Person.FirstName.Value + " " + invoice.AccountingSupplierParty.Party.Person?.MiddleName?.Value + invoice.AccountingSupplierParty.Party.Person.FamilyName.Value;
+                    exub.Name2 = invoice.AccountingSupplierParty.Party.Person.FirstName.Value + " " + (invoice.AccountingSupplierParty.Party.Person?.MiddleName?.Value + " ").TrimStart() + invoice.AccountingSupplierParty.Party.Person.FamilyName.Value;
                     exub.Tc2 = vkn2;
 
                 }
@@ -1390,7 +1395,7 @@ namespace UblToExcel
                 }
                 else
                 {
-                    exub.Name1 = invoice.AccountingCustomerParty.Party.Person.FirstName.Value + " " + invoice.AccountingCustomerParty.Party.Person?.MiddleName?.Value + invoice.AccountingCustomerParty.Party.Person.FamilyName.Value;
+                    exub.Name1 = invoice.AccountingCustomerParty.Party.Person.FirstName.Value + " " + (invoice.AccountingCustomerParty.Party.Person?.MiddleName?.Value + " ").TrimStart() + invoice.AccountingCustomerParty.Party.Person.FamilyName.Value;
                     exub.Tc1 = vkn1;
                 }
 
@@ -1556,6 +1561,7 @@ namespace UblToExcel
                             {
                                 continue;
                             }
+                            i = row.FirstCellUsed().Address.ColumnNumber - workSheet.FirstColumnUsed().ColumnNumber();
                             foreach (IXLCell cell in row.Cells(row.FirstCellUsed().Address.ColumnNumber, row.LastCellUsed().Address.ColumnNumber))
                             {
                                 cariTable.Rows[cariTable.Rows.Count - 1][i] = cell.Value.ToString();
@@ -1661,17 +1667,17 @@ namespace UblToExcel
                         {
                             continue;
                         }
+                        i = row.FirstCellUsed().Address.ColumnNumber - workSheet.FirstColumnUsed().ColumnNumber();
                         foreach (IXLCell cell in row.Cells(row.FirstCellUsed().Address.ColumnNumber, row.LastCellUsed().Address.ColumnNumber))
                         {
                             try
                             {
                                 ftTable.Rows[ftTable.Rows.Count - 1][i] = cell.CachedValue.ToString();
-
-                                i++;
                             } catch(Exception ex)
                             {
 
                             }
+                            i++;
                         }
                     }
 
@@ -1859,6 +1865,7 @@ namespace UblToExcel
 
                     path = file;
                 }
+                else return;
 
 
                 var wb = new XLWorkbook();
@@ -1875,9 +1882,8 @@ namespace UblToExcel
           
             } catch(Exception ex)
             {
-                
-
-        }
+                System.Windows.MessageBox.Show(ex.Message);
+            }
         }
 
         private void cmbVKFt_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -2038,6 +2044,7 @@ namespace UblToExcel
 
                 path = file;
             }
+            else return;
 
             txtFt.Text = path;
 
@@ -2208,6 +2215,9 @@ namespace UblToExcel
                 {
 
                     Processor processor = new Processor();
+                    // The stylesheet comes with the invoice, so it may resolve no external URI
+                    // (xsl:include, xsl:import, document()).
+                    processor.XmlResolver = XmlResolver.ThrowingResolver;
 
                     XsltCompiler compiler = processor.NewXsltCompiler();
                     XsltExecutable executable = compiler.Compile(new StringReader(base64Icerik));

@@ -57,6 +57,7 @@ namespace UblToExcel.Codes
         }
         public async Task<List<MainWindow.Invoce>> GetInvoices(string dir, DateTime dttt1, DateTime dttt2, bool includeCancels, string user, string pass)
         {
+            // The password is kept encrypted for the Windows user (see Settings1.LastPass).
             Settings1.Default.LastUser = user;
             Settings1.Default.LastPass = pass;
             Settings1.Default.Save();
@@ -90,8 +91,10 @@ namespace UblToExcel.Codes
                 }
                 // The next page starts at the last invoice's issue date rather than just after it,
                 // so invoices sharing that timestamp are fetched again; the UUID checks above
-                // drop the repeats.
-                dt1 = listo.Last().HEADER.ISSUE_DATE;
+                // drop the repeats. When a whole page shares the start timestamp, the next page
+                // starts one millisecond later, so the loop ends.
+                var next = listo.Last().HEADER.ISSUE_DATE;
+                dt1 = next > dt1 ? next : dt1.AddMilliseconds(1);
                 listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             }
             // A failed login or query gives null, which the caller reports as no invoices found.
@@ -165,7 +168,7 @@ namespace UblToExcel.Codes
             return invss;
         }
 
-        public async Task<List<EDMService.INVOICE>> GetInvoicesInner(string dir, DateTime dttt1, DateTime dttt2, string user, string pass)
+        public async Task<List<EDMService.INVOICE>> GetInvoicesInner(string dir, DateTime dttt1, DateTime dttt2, string user, string pass, bool relogin = true)
         {
             try
             {
@@ -239,20 +242,18 @@ namespace UblToExcel.Codes
             }
             catch (Exception e)
             {
-                // An expired or missing session clears the stored id and retries, which logs in
-                // again; any other error yields null.
-                if (e.Message.Contains("The caller was not authenticated by the service.") || e.Message.Contains("Aktif Session bulunamadi"))
+                // An expired or missing session clears the stored id and retries once, which logs
+                // in again; any other error, or the same one after the retry, yields null.
+                if (relogin && (e.Message.Contains("The caller was not authenticated by the service.") || e.Message.Contains("Aktif Session bulunamadi")))
                 {
                     GetRequestHeader.SESSION_ID = "";
-                    // Each retry logs in afresh; if the service keeps answering with the same
-                    // error, the recursion does not stop.
-                    return await GetInvoicesInner(dir, dttt1, dttt2, user, pass);
+                    return await GetInvoicesInner(dir, dttt1, dttt2, user, pass, false);
                 }
                 return null;
             }
         }
 
-        public async Task<MainWindow.Invoce> GetInvoice(string ettn, string saveDir, string user, string pass)
+        public async Task<MainWindow.Invoce> GetInvoice(string ettn, string saveDir, string user, string pass, bool relogin = true)
         {
             try
             {
@@ -347,12 +348,12 @@ namespace UblToExcel.Codes
             }
             catch (Exception e)
             {
-                // Only the unauthenticated message triggers a relogin here, unlike the listing
+                // Only the unauthenticated message triggers a relogin here, once, unlike the listing
                 // call, which also matches the no-active-session text.
-                if (e.Message.Contains("The caller was not authenticated by the service."))
+                if (relogin && e.Message.Contains("The caller was not authenticated by the service."))
                 {
                     GetRequestHeader.SESSION_ID = "";
-                    return await GetInvoice(ettn, saveDir, user, pass);
+                    return await GetInvoice(ettn, saveDir, user, pass, false);
                 }
                 System.Windows.MessageBox.Show(e.Message);
                 return null;

@@ -55,7 +55,7 @@ namespace UblToExcel.Codes
         public async Task<List<MainWindow.Invoce>> GetInvoices(string dir, DateTime dttt1, DateTime dttt2, bool includeCancels, string user, string pass)
         {
             // The last user and password are saved to settings before any request, even if login
-            // then fails.
+            // then fails; the password is kept encrypted for the Windows user (see Settings1.LastPass).
             Properties.Settings1.Default.LastUser = user;
             Properties.Settings1.Default.LastPass = pass;
             Properties.Settings1.Default.Save();
@@ -78,18 +78,22 @@ namespace UblToExcel.Codes
             var listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             // listo is null when login or the query fails; GetInvoices then returns null, which the
             // caller reports as no invoices found.
-            while (listo?.Count == 500)
+            while (listo?.Count(x => x.HEADER.ISSUE_DATESpecified) == 500)
             {
                 foreach (var vvv in listo)
                 {
                     if (!listing.Any(x => x.UUID == vvv.UUID))
                     { listing.Add(vvv); }
                 }
-                // The next page starts at the issue date of the last invoice returned, so invoices
-                // sharing that timestamp come back again; the UUID check above keeps them from
-                // being added twice. A page of exactly 500 is taken to mean more remain, so a
-                // final page of 500 costs one extra call.
-                dt1 = listo.Last().HEADER.ISSUE_DATE;
+                // Only e-invoices count toward the page of 500; the e-archive entries appended after
+                // them carry no issue date. The next page starts at the issue date of the last
+                // e-invoice returned, so invoices sharing that timestamp come back again; the UUID
+                // check above keeps them from being added twice. When a whole page shares the
+                // start timestamp, the next page starts one millisecond later, so the loop ends.
+                // A page of exactly 500 is taken to mean more remain, so a final page of 500 costs
+                // one extra call.
+                var next = listo.Last(x => x.HEADER.ISSUE_DATESpecified).HEADER.ISSUE_DATE;
+                dt1 = next > dt1 ? next : dt1.AddMilliseconds(1);
                 listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             }
             if (listo == null) return null;
@@ -164,7 +168,7 @@ namespace UblToExcel.Codes
             return invss;
         }
 
-        public async Task<List<INVOICE>> GetInvoicesInner(string dir, DateTime dttt1, DateTime dttt2, string user, string pass)
+        public async Task<List<INVOICE>> GetInvoicesInner(string dir, DateTime dttt1, DateTime dttt2, string user, string pass, bool relogin = true)
         {
             try
             {
@@ -233,9 +237,9 @@ namespace UblToExcel.Codes
                 catch (Exception exi)
                 { return null; }
 
-                // If the query threw, the method has already returned; res can still be null here,
-                // and then the loop below throws and is caught by the outer handler.
-                List<INVOICE> invoices = res?.GetInvoiceResponse1.ToList();
+                // If the query threw, the method has already returned. A response with no e-invoice
+                // array gives an empty list, so the e-archive invoices below are still listed.
+                List<INVOICE> invoices = res?.GetInvoiceResponse1?.ToList() ?? new List<INVOICE>();
 
                 foreach (INVOICE invoice in invoices)
                 {
@@ -303,20 +307,19 @@ namespace UblToExcel.Codes
             }
             catch (Exception exi)
             {
-                // An expired or missing session is retried after clearing the session id, so a
-                // fresh login happens. The retry has no depth limit, so a service that keeps
-                // rejecting the new session recurses indefinitely.
-                if (exi.Message.Contains("The caller was not authenticated by the service.") || exi.Message.Contains("Aktif Session bulunamadi"))
+                // An expired or missing session is retried once after clearing the session id, so a
+                // fresh login happens; a service that rejects the new session too gives null.
+                if (relogin && (exi.Message.Contains("The caller was not authenticated by the service.") || exi.Message.Contains("Aktif Session bulunamadi")))
                 {
                     GetRequestHeader.SESSION_ID = "";
-                    return await GetInvoicesInner(dir, dttt1, dttt2, user, pass);
+                    return await GetInvoicesInner(dir, dttt1, dttt2, user, pass, false);
                 }
                 else
                 { return null; }
             }
         }
 
-        public async Task<MainWindow.Invoce> GetInvoice(string ettn, string direction, string saveDir, string user, string pass)
+        public async Task<MainWindow.Invoce> GetInvoice(string ettn, string direction, string saveDir, string user, string pass, bool relogin = true)
         {
             try
             {
@@ -376,7 +379,7 @@ namespace UblToExcel.Codes
                 catch (Exception exi)
                 { return null; }
 
-                List<INVOICE> invoices = res.GetInvoiceResponse1.ToList();
+                List<INVOICE> invoices = res.GetInvoiceResponse1?.ToList() ?? new List<INVOICE>();
 
                 // A UUID not found among e-invoices is looked up in the e-archive service instead.
                 if (invoices == null || invoices.Any() == false)
@@ -407,6 +410,7 @@ namespace UblToExcel.Codes
                     }
                     catch (Exception ex4)
                     {
+                        MessageBox.Show(ex4.Message);
                     }
                     var invoices2 = res2?.INVOICE?.OrderBy(x => x.HEADER.ISSUE_DATE).ToList();
                     if (invoices2 != null)
@@ -422,7 +426,7 @@ namespace UblToExcel.Codes
                                 {
                                     foreach (var e in zip.Entries)
                                     {
-                                        var ss = e.Open();
+                                        using var ss = e.Open();
                                         using (var ms = new MemoryStream())
                                         {
                                             ss.CopyTo(ms);
@@ -488,10 +492,11 @@ namespace UblToExcel.Codes
             }
             catch (Exception exi)
             {
-                if (exi.Message.Contains("The caller was not authenticated by the service."))
+                // Logs in again once; a second rejection is shown like any other error.
+                if (relogin && exi.Message.Contains("The caller was not authenticated by the service."))
                 {
                     GetRequestHeader.SESSION_ID = "";
-                    return await GetInvoice(ettn, direction, saveDir, user, pass);
+                    return await GetInvoice(ettn, direction, saveDir, user, pass, false);
                 }
                 else
                 {

@@ -32,12 +32,19 @@ namespace UblToExcel.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        // Stored encrypted for the current Windows user (DPAPI); a stored value that does not
+        // decrypt, such as one saved in plain text, reads as empty.
         public string LastPass {
             get {
-                return ((string)(this["LastPass"]));
+                try {
+                    return global::System.Text.Encoding.UTF8.GetString(global::System.Security.Cryptography.ProtectedData.Unprotect(global::System.Convert.FromBase64String((string)(this["LastPass"])), null, global::System.Security.Cryptography.DataProtectionScope.CurrentUser));
+                }
+                catch (global::System.Exception) {
+                    return "";
+                }
             }
             set {
-                this["LastPass"] = value;
+                this["LastPass"] = global::System.Convert.ToBase64String(global::System.Security.Cryptography.ProtectedData.Protect(global::System.Text.Encoding.UTF8.GetBytes(value ?? ""), null, global::System.Security.Cryptography.DataProtectionScope.CurrentUser));
             }
         }
         
