@@ -14,23 +14,23 @@ namespace UblToExcel
         {
             get
             {
-                var biz = new BasicHttpBinding();
-                biz.Name = "EFaturaEDMBinding";
-                biz.CloseTimeout = TimeSpan.FromMinutes(1);
-                biz.OpenTimeout = TimeSpan.FromMinutes(1);
-                biz.ReceiveTimeout = TimeSpan.FromMinutes(10);
-                biz.SendTimeout = TimeSpan.FromMinutes(10);
-                biz.AllowCookies = false;
-                biz.BypassProxyOnLocal = false;
-                biz.MaxBufferSize = 4096 * 1024 * 100;
-                biz.MaxReceivedMessageSize = 4096 * 1024 * 100;
-                biz.MessageEncoding = WSMessageEncoding.Text;
-                biz.TextEncoding = System.Text.Encoding.UTF8;
-                biz.TransferMode = TransferMode.Buffered;
-                biz.UseDefaultWebProxy = true;
-                biz.Security.Mode = BasicHttpSecurityMode.Transport;
-                biz.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
-                return biz;
+                var binding = new BasicHttpBinding();
+                binding.Name = "EFaturaEDMBinding";
+                binding.CloseTimeout = TimeSpan.FromMinutes(1);
+                binding.OpenTimeout = TimeSpan.FromMinutes(1);
+                binding.ReceiveTimeout = TimeSpan.FromMinutes(10);
+                binding.SendTimeout = TimeSpan.FromMinutes(10);
+                binding.AllowCookies = false;
+                binding.BypassProxyOnLocal = false;
+                binding.MaxBufferSize = 4096 * 1024 * 100;
+                binding.MaxReceivedMessageSize = 4096 * 1024 * 100;
+                binding.MessageEncoding = WSMessageEncoding.Text;
+                binding.TextEncoding = System.Text.Encoding.UTF8;
+                binding.TransferMode = TransferMode.Buffered;
+                binding.UseDefaultWebProxy = true;
+                binding.Security.Mode = BasicHttpSecurityMode.Transport;
+                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
+                return binding;
             }
         }
         /// <summary>

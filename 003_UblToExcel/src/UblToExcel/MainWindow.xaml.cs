@@ -36,7 +36,7 @@ namespace UblToExcel
         public class ExcelUBL
         {
             public string Senaryo { get; set; }
-            public string Typee { get; set; }
+            public string Type { get; set; }
             public string Unv1 { get; set; }
             public string Name1 { get; set; }
             public string Vkn1 { get; set; }
@@ -256,7 +256,7 @@ namespace UblToExcel
                 var tempFatsFolder = Path.Combine(appDat, "Yazdir");
                 if (!Directory.Exists(tempFatsFolder)) Directory.CreateDirectory(tempFatsFolder);
 
-                StringBuilder errorr = new StringBuilder();
+                StringBuilder errors = new StringBuilder();
 
                 foreach (var inv in invs)
                 {
@@ -269,7 +269,7 @@ namespace UblToExcel
                     else
                     {
                         var result = ConvertUbl(inv.Content, true, inv.HeaderStatus);
-                        if (!string.IsNullOrWhiteSpace(result)) errorr.AppendLine(result);
+                        if (!string.IsNullOrWhiteSpace(result)) errors.AppendLine(result);
                     }
                 }
 
@@ -294,8 +294,8 @@ namespace UblToExcel
 
                         }
 
-                        int trys = 1;
-                        while (trys < 11)
+                        int tries = 1;
+                        while (tries < 11)
                         {
                             try
                             {
@@ -304,10 +304,10 @@ namespace UblToExcel
                             }
                             catch (Exception ex)
                             {
-                                fatos = Path.Combine(tempFatsFolder, "Faturalar" + trys.ToString() + ".pdf");
-                                trys++;
+                                fatos = Path.Combine(tempFatsFolder, "Faturalar" + tries.ToString() + ".pdf");
+                                tries++;
 
-                                if (trys > 10)
+                                if (tries > 10)
                                 {
                                     throw ex;
                                 }
@@ -322,9 +322,9 @@ namespace UblToExcel
                     Process.Start(startInfo);
                 }
 
-                if (!string.IsNullOrWhiteSpace(errorr.ToString()))
+                if (!string.IsNullOrWhiteSpace(errors.ToString()))
                 {
-                    System.Windows.MessageBox.Show(errorr.ToString());
+                    System.Windows.MessageBox.Show(errors.ToString());
                 }
 
                 if (asPDF.IsChecked == false)
@@ -387,7 +387,7 @@ namespace UblToExcel
                 var tempFatsFolder = Path.Combine(appDat, "Yazdir");
                 if (!Directory.Exists(tempFatsFolder)) Directory.CreateDirectory(tempFatsFolder);
 
-                StringBuilder errorr = new StringBuilder();
+                StringBuilder errors = new StringBuilder();
 
                 foreach (var inv in invs)
                 {
@@ -401,7 +401,7 @@ namespace UblToExcel
                     {
 
                         var result = ConvertUbl(inv.Content, false, inv.HeaderStatus);
-                        if (!string.IsNullOrWhiteSpace(result)) errorr.AppendLine(result);
+                        if (!string.IsNullOrWhiteSpace(result)) errors.AppendLine(result);
                     }
                 }
 
@@ -426,8 +426,8 @@ namespace UblToExcel
 
                         }
 
-                        int trys= 1;
-                        while(trys<11)
+                        int tries= 1;
+                        while(tries<11)
                         {
                             try
                             {
@@ -435,10 +435,10 @@ namespace UblToExcel
                                 break;
                             } catch (Exception ex)
                             {
-                                fatos = Path.Combine(tempFatsFolder, "Faturalar" + trys.ToString() +".pdf");
-                                trys++;
+                                fatos = Path.Combine(tempFatsFolder, "Faturalar" + tries.ToString() +".pdf");
+                                tries++;
 
-                                if(trys>10)
+                                if(tries>10)
                                 {
                                     throw ex;
                                 }
@@ -453,9 +453,9 @@ namespace UblToExcel
                     Process.Start(startInfo);
                 }
 
-                if (!string.IsNullOrWhiteSpace(errorr.ToString()))
+                if (!string.IsNullOrWhiteSpace(errors.ToString()))
                 {
-                    System.Windows.MessageBox.Show(errorr.ToString());
+                    System.Windows.MessageBox.Show(errors.ToString());
                 }
 
                 if (asPDF.IsChecked == false)
@@ -490,24 +490,24 @@ namespace UblToExcel
                 List<Invoce> invs2 = await entegrator.GetInvoices("OUT", date1.SelectedDate.Value, date2.SelectedDate.Value, withCancelled.IsChecked == true,txtName.Text, txtPass.Text);
 
 
-                StringBuilder errorr = new StringBuilder();
+                StringBuilder errors = new StringBuilder();
 
 
                 foreach (var inv in invs)
                 {
 
                     var result = ConvertUbl(inv.Content, true, inv.HeaderStatus);
-                    if (!string.IsNullOrWhiteSpace(result)) errorr.AppendLine(result);
+                    if (!string.IsNullOrWhiteSpace(result)) errors.AppendLine(result);
                 }
                 foreach (var inv in invs2)
                 {
                     var result = ConvertUbl(inv.Content, false, inv.HeaderStatus);
-                    if (!string.IsNullOrWhiteSpace(result)) errorr.AppendLine(result);
+                    if (!string.IsNullOrWhiteSpace(result)) errors.AppendLine(result);
                 }
 
-                if (!string.IsNullOrWhiteSpace(errorr.ToString()))
+                if (!string.IsNullOrWhiteSpace(errors.ToString()))
                 {
-                    System.Windows.MessageBox.Show(errorr.ToString());
+                    System.Windows.MessageBox.Show(errors.ToString());
                 }
 
 
@@ -551,18 +551,18 @@ namespace UblToExcel
                     return;
                 }
 
-                StringBuilder errorr = new StringBuilder();
+                StringBuilder errors = new StringBuilder();
                 foreach (var inv in invs)
                 {
                     try
                     {
-                        errorr.Append(ConvertUblMalzemeli(inv.Content, true, inv.HeaderStatus));
-                    } catch(Exception xxx)
+                        errors.Append(ConvertUblMalzemeli(inv.Content, true, inv.HeaderStatus));
+                    } catch(Exception ex)
                     {
-                        errorr.AppendLine(xxx.Message);
+                        errors.AppendLine(ex.Message);
                     }
                 }
-                if (!string.IsNullOrWhiteSpace(errorr.ToString())) System.Windows.MessageBox.Show(errorr.ToString());
+                if (!string.IsNullOrWhiteSpace(errors.ToString())) System.Windows.MessageBox.Show(errors.ToString());
 
                 SaveMalzemeli(this.exceled);
                 this.exceled = new List<ExcelUBL>();
@@ -608,12 +608,12 @@ namespace UblToExcel
 
                 List<Invoce> invs = await entegrator.GetInvoices("OUT", date1.SelectedDate.Value, date2.SelectedDate.Value, withCancelled.IsChecked == true,txtName.Text, txtPass.Text);
 
-                StringBuilder errorr = new StringBuilder();
+                StringBuilder errors = new StringBuilder();
                 foreach (var inv in invs)
                 {
-                   errorr.Append(ConvertUblMalzemeli(inv.Content, false, inv.HeaderStatus));
+                   errors.Append(ConvertUblMalzemeli(inv.Content, false, inv.HeaderStatus));
                 }
-                if (!string.IsNullOrWhiteSpace(errorr.ToString())) System.Windows.MessageBox.Show(errorr.ToString());
+                if (!string.IsNullOrWhiteSpace(errors.ToString())) System.Windows.MessageBox.Show(errors.ToString());
 
                 SaveMalzemeli(this.exceled);
                 this.exceled = new List<ExcelUBL>();
@@ -636,7 +636,7 @@ namespace UblToExcel
 
             foreach (ExcelUBLMalzeme exc in malzes)
             {
-                table2.Rows.Add(exc.Main.Senaryo, exc.Main.Typee, exc.Main.Unv1, exc.Main.Name1, exc.Main.Vkn1, exc.Main.Tc1 , exc.Main.Unv2, 
+                table2.Rows.Add(exc.Main.Senaryo, exc.Main.Type, exc.Main.Unv1, exc.Main.Name1, exc.Main.Vkn1, exc.Main.Tc1 , exc.Main.Unv2, 
                     exc.Main.Name2, exc.Main.Vkn2, exc.Main.Tc2, exc.Main.Date, exc.Main.FNo, exc.Main.ETTN, exc.Name, exc.Price, exc.Quantity, exc.QuantType,
                     exc.Matrah0,exc.KDV0,exc.Matrah1,exc.KDV1, exc.Matrah8, exc.KDV8, exc.Matrah18, exc.KDV18,exc.Iskonto,exc.Main.Status, exc.Main.ErrorStatus,exc.MalKod);
             }
@@ -696,18 +696,17 @@ namespace UblToExcel
 
             tabControl.SelectedIndex = 1;
         }
-        private string ConvertUblMalzemeli(string xmlubl, bool inss, string statuss)
+        private string ConvertUblMalzemeli(string xmlubl, bool incoming, string status)
         {
             ExcelUBL exub = null;
-            StringBuilder errorr = new StringBuilder();
+            StringBuilder errors = new StringBuilder();
             try
             {
-                string ubl_str = xmlubl;
 
-                if (ubl_str.Length < 1) return errorr.ToString();
+                if (xmlubl.Length < 1) return errors.ToString();
 
 
-                InvoiceType invoice = InvoiceType.DeserializeF(ubl_str);
+                InvoiceType invoice = InvoiceType.DeserializeF(xmlubl);
 
                 exub = new ExcelUBL()
                 {
@@ -717,32 +716,32 @@ namespace UblToExcel
                     FNo = invoice.ID.Value,
                     KDVsiz = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value,
                     Senaryo = invoice.ProfileID.Value,
-                    Typee = invoice.InvoiceTypeCode.Value,
+                    Type = invoice.InvoiceTypeCode.Value,
                     Total = invoice.LegalMonetaryTotal.PayableAmount.Value,
                 };
 
 
-                if (exub.Typee == "IADE")
+                if (exub.Type == "IADE")
                 {
-                    if (inss)
+                    if (incoming)
                     {
-                        exub.Typee = "Satış İade Faturası";
+                        exub.Type = "Satış İade Faturası";
                     }
                     else
                     {
-                        exub.Typee = "Alım İade Faturası";
+                        exub.Type = "Alım İade Faturası";
                     }
                 }
                 if (invoice.DespatchDocumentReference != null && invoice.DespatchDocumentReference.Any() && invoice.DespatchDocumentReference.FirstOrDefault() != null)
                 {
                     try
                     {
-                        var sss = "";
+                        var despatchNos = "";
                         foreach (var ddr in invoice.DespatchDocumentReference)
                         {
-                            sss += ddr.ID.Value + " ";
+                            despatchNos += ddr.ID.Value + " ";
                         }
-                        exub.INo = sss;
+                        exub.INo = despatchNos;
                     }
                     catch { }
                 }
@@ -760,17 +759,17 @@ namespace UblToExcel
                 catch (Exception ex)
                 {
                 }
-                string err___ = "";
+                string taxErrors = "";
                 if (invoice.TaxTotal != null && invoice.TaxTotal.Any())
                 {
                     decimal Matrah0 = 0;
                     decimal Vergi0 = 0;
-                    decimal KDV1 = 0;
-                    decimal M1 = 0;
-                    decimal KDV2 = 0;
-                    decimal M2 = 0;
-                    decimal KDV3 = 0;
-                    decimal M3 = 0;
+                    decimal Vergi1 = 0;
+                    decimal Matrah1 = 0;
+                    decimal Vergi8 = 0;
+                    decimal Matrah8 = 0;
+                    decimal Vergi18 = 0;
+                    decimal Matrah18 = 0;
 
                     try
                     {
@@ -790,53 +789,53 @@ namespace UblToExcel
                                         else
                                         {
                                             exub.ErrorStatus += "%0 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz." + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz." + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
                                             Matrah0 = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
                                         }
 
                                     }
                                     else if (tt.Percent.Value == 1)
                                     {
-                                        KDV1 += tt.TaxAmount.Value;
+                                        Vergi1 += tt.TaxAmount.Value;
                                         if (tt.TaxableAmount != null)
                                         {
-                                            M1 += tt.TaxableAmount.Value;
+                                            Matrah1 += tt.TaxableAmount.Value;
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%1 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
-                                            M1 = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            Matrah1 = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
 
                                         }
                                     }
                                     else if (tt.Percent.Value == 8)
                                     {
-                                        KDV2 += tt.TaxAmount.Value;
+                                        Vergi8 += tt.TaxAmount.Value;
                                         if (tt.TaxableAmount != null)
                                         {
-                                            M2 += tt.TaxableAmount.Value;
+                                            Matrah8 += tt.TaxableAmount.Value;
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%8 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
-                                            M2 = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            Matrah8 = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
 
                                         }
                                     }
                                     else if (tt.Percent.Value == 18)
                                     {
-                                        KDV3 += tt.TaxAmount.Value;
+                                        Vergi18 += tt.TaxAmount.Value;
                                         if (tt.TaxableAmount != null)
                                         {
-                                            M3 += tt.TaxableAmount.Value;
+                                            Matrah18 += tt.TaxableAmount.Value;
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%18 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
-                                            M3 = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            Matrah18 = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
                                         }
                                     }
                                 }
@@ -846,17 +845,17 @@ namespace UblToExcel
                     }
                     catch (Exception ex)
                     {
-                        err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + Environment.NewLine + ex.Message;
+                        taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + Environment.NewLine + ex.Message;
                     }
 
                     exub.KDV0 = Vergi0;
-                    exub.KDV1 = KDV1;
-                    exub.KDV8 = KDV2;
-                    exub.KDV18 = KDV3;
+                    exub.KDV1 = Vergi1;
+                    exub.KDV8 = Vergi8;
+                    exub.KDV18 = Vergi18;
                     exub.Matrah0 = Matrah0;
-                    exub.Matrah1 = M1;
-                    exub.Matrah8 = M2;
-                    exub.Matrah18 = M3;
+                    exub.Matrah1 = Matrah1;
+                    exub.Matrah8 = Matrah8;
+                    exub.Matrah18 = Matrah18;
 
                 }
 
@@ -887,7 +886,7 @@ namespace UblToExcel
                 }
 
 
-                exub.Status = statuss;
+                exub.Status = status;
 
               
 
@@ -920,12 +919,12 @@ namespace UblToExcel
                     {
                         decimal Matrah0 = 0;
                         decimal Vergi0 = 0;
-                        decimal KDV1 = 0;
-                        decimal M1 = 0;
-                        decimal KDV2 = 0;
-                        decimal M2 = 0;
-                        decimal KDV3 = 0;
-                        decimal M3 = 0;
+                        decimal Vergi1 = 0;
+                        decimal Matrah1 = 0;
+                        decimal Vergi8 = 0;
+                        decimal Matrah8 = 0;
+                        decimal Vergi18 = 0;
+                        decimal Matrah18 = 0;
                         try
                         {
                             if (mlz.TaxTotal.TaxSubtotal.Any())
@@ -942,50 +941,50 @@ namespace UblToExcel
                                         else
                                         {
                                             exub.ErrorStatus += "%0 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz." + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz." + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
                                             Matrah0 = mlz.LineExtensionAmount.Value;
                                         }
                                     }
                                     else if (tt.Percent.Value == 1)
                                     {
-                                        KDV1 += tt.TaxAmount.Value;
+                                        Vergi1 += tt.TaxAmount.Value;
                                         if (tt.TaxableAmount != null)
                                         {
-                                            M1 += tt.TaxableAmount.Value;
+                                            Matrah1 += tt.TaxableAmount.Value;
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%1 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
-                                            M1 = mlz.LineExtensionAmount.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            Matrah1 = mlz.LineExtensionAmount.Value;
                                         }
                                     }
                                     else if (tt.Percent.Value == 8)
                                     {
-                                        KDV2 += tt.TaxAmount.Value;
+                                        Vergi8 += tt.TaxAmount.Value;
                                         if (tt.TaxableAmount != null)
                                         {
-                                            M2 += tt.TaxableAmount.Value;
+                                            Matrah8 += tt.TaxableAmount.Value;
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%8 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
-                                            M2 = mlz.LineExtensionAmount.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            Matrah8 = mlz.LineExtensionAmount.Value;
                                         }
                                     }
                                     else if (tt.Percent.Value == 18)
                                     {
-                                        KDV3 += tt.TaxAmount.Value;
+                                        Vergi18 += tt.TaxAmount.Value;
                                         if (tt.TaxableAmount != null)
                                         {
-                                            M3 += tt.TaxableAmount.Value;
+                                            Matrah18 += tt.TaxableAmount.Value;
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%18 KDV Matrahı Bulunamadı";
-                                            err___ += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
-                                            M3 = mlz.LineExtensionAmount.Value;
+                                            taxErrors += Environment.NewLine + "Vergi/Matrah Hesabında Hata Oluştu Doğruluğunu Kontrol Ediniz" + Environment.NewLine + " Fatura No: " + invoice.ID.Value;
+                                            Matrah18 = mlz.LineExtensionAmount.Value;
                                         }
                                     }
                                 }
@@ -999,13 +998,13 @@ namespace UblToExcel
                         }
 
                         mlzz.KDV0 = Vergi0;
-                        mlzz.KDV1 = KDV1;
-                        mlzz.KDV8 = KDV2;
-                        mlzz.KDV18 = KDV3;
+                        mlzz.KDV1 = Vergi1;
+                        mlzz.KDV8 = Vergi8;
+                        mlzz.KDV18 = Vergi18;
                         mlzz.Matrah0 = Matrah0;
-                        mlzz.Matrah1 = M1;
-                        mlzz.Matrah8 = M2;
-                        mlzz.Matrah18 = M3;
+                        mlzz.Matrah1 = Matrah1;
+                        mlzz.Matrah8 = Matrah8;
+                        mlzz.Matrah18 = Matrah18;
                     }
                     mlzz.Main = exub;
                     exub.Malzemes.Add(mlzz);
@@ -1016,21 +1015,21 @@ namespace UblToExcel
                     exub.ErrorStatus = "✔";
                 }
 
-                var exxx = this.exceled.FirstOrDefault(x => x.ETTN == exub.ETTN);
+                var existing = this.exceled.FirstOrDefault(x => x.ETTN == exub.ETTN);
 
-                if(exxx == null)
+                if(existing == null)
                 {
                     this.exceled.Add(exub);
                 }
 
-                return err___;
+                return taxErrors;
 
             }
             catch (Exception ex)
             {
                 if (exub == null) exub = new ExcelUBL();
                 exub.ErrorStatus = "KONTROL EDİNİZ";
-                return errorr.AppendLine(exub.FNo).Append(" KONTROL EDİNİZ").ToString();
+                return errors.AppendLine(exub.FNo).Append(" KONTROL EDİNİZ").ToString();
             }
         }
 
@@ -1040,7 +1039,7 @@ namespace UblToExcel
 
             foreach (ExcelUBL exc in excList)
             {
-                table.Rows.Add(exc.Senaryo, exc.Typee, exc.Unv1, exc.Name1, exc.Vkn1, exc.Tc1, exc.Unv2, exc.Name2,
+                table.Rows.Add(exc.Senaryo, exc.Type, exc.Unv1, exc.Name1, exc.Vkn1, exc.Tc1, exc.Unv2, exc.Name2,
                     exc.Vkn2, exc.Tc2, exc.Date, exc.FNo, exc.ETTN, exc.INo, exc.Matrah0, exc.KDV0, exc.Matrah1,
                     exc.KDV1, exc.Matrah8, exc.KDV8, exc.Matrah18, exc.KDV18, exc.KDVsiz, exc.Total, exc.Curr,
                     exc.Status, exc.ErrorStatus,exc.Iskonto,exc.Doviz);
@@ -1100,18 +1099,17 @@ namespace UblToExcel
             Process.Start(new ProcessStartInfo {  FileName = full, UseShellExecute = true, Verb = "open"  });
             tabControl.SelectedIndex = 1;
         }
-        private string ConvertUbl(string xmlubl, bool inss, string statuss)
+        private string ConvertUbl(string xmlubl, bool incoming, string status)
         {
-            StringBuilder errorr = new StringBuilder();
+            StringBuilder errors = new StringBuilder();
 
             ExcelUBL exub = null;
             try
             {
-                string ubl_str = xmlubl;
 
-                if (ubl_str.Length < 1) return errorr.ToString();
+                if (xmlubl.Length < 1) return errors.ToString();
 
-                InvoiceType invoice = InvoiceType.DeserializeF(ubl_str);
+                InvoiceType invoice = InvoiceType.DeserializeF(xmlubl);
 
                 exub = new ExcelUBL()
                 {
@@ -1120,7 +1118,7 @@ namespace UblToExcel
                     ETTN = invoice.UUID.Value,
                     FNo = invoice.ID.Value,
                     Senaryo = invoice.ProfileID.Value,
-                    Typee = invoice.InvoiceTypeCode.Value
+                    Type = invoice.InvoiceTypeCode.Value
                 };
                 if (invoice.PricingExchangeRate != null)
                 {
@@ -1161,27 +1159,27 @@ namespace UblToExcel
                     exub.KDVsiz = invoice.LegalMonetaryTotal.TaxExclusiveAmount.Value;
                 }
 
-                if (exub.Typee == "IADE")
+                if (exub.Type == "IADE")
                 {
-                    if (inss)
+                    if (incoming)
                     {
-                        exub.Typee = "Satış İade Faturası";
+                        exub.Type = "Satış İade Faturası";
                     }
                     else
                     {
-                        exub.Typee = "Alım İade Faturası";
+                        exub.Type = "Alım İade Faturası";
                     }
                 }
                 if (invoice.DespatchDocumentReference != null && invoice.DespatchDocumentReference.Any() && invoice.DespatchDocumentReference.FirstOrDefault() != null)
                 {
                     try
                     {
-                        var sss = "";
+                        var despatchNos = "";
                         foreach (var ddr in invoice.DespatchDocumentReference)
                         {
-                            sss += ddr.ID.Value + " ";
+                            despatchNos += ddr.ID.Value + " ";
                         }
-                        exub.INo = sss;
+                        exub.INo = despatchNos;
                     }
                     catch { }
                 }
@@ -1214,12 +1212,12 @@ namespace UblToExcel
                 {
                     decimal Matrah0 = 0;
                     decimal Vergi0 = 0;
-                    decimal KDV1 = 0;
-                    decimal M1 = 0;
-                    decimal KDV2 = 0;
-                    decimal M2 = 0;
-                    decimal KDV3 = 0;
-                    decimal M3 = 0;
+                    decimal Vergi1 = 0;
+                    decimal Matrah1 = 0;
+                    decimal Vergi8 = 0;
+                    decimal Matrah8 = 0;
+                    decimal Vergi18 = 0;
+                    decimal Matrah18 = 0;
 
                     try
                     {
@@ -1254,7 +1252,7 @@ namespace UblToExcel
                                         else
                                         {
                                             exub.ErrorStatus += "%0 KDV Matrahı Bulunamadı";
-                                            errorr.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value); ;
+                                            errors.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value); ;
                                             Matrah0 = exub.KDVsiz;
                                         }
 
@@ -1263,29 +1261,29 @@ namespace UblToExcel
                                     {
                                         if (tt.TaxAmount.currencyID != "TRY")
                                         {
-                                            KDV1 += tt.TaxAmount.Value * exub.Doviz;
+                                            Vergi1 += tt.TaxAmount.Value * exub.Doviz;
                                         }
                                         else
                                         {
-                                            KDV1 += tt.TaxAmount.Value;
+                                            Vergi1 += tt.TaxAmount.Value;
                                         }
 
                                         if (tt.TaxableAmount != null)
                                         {
                                             if (tt.TaxableAmount.currencyID != "TRY")
                                             {
-                                                M1 += tt.TaxableAmount.Value * exub.Doviz;
+                                                Matrah1 += tt.TaxableAmount.Value * exub.Doviz;
                                             }
                                             else
                                             {
-                                                M1 += tt.TaxableAmount.Value;
+                                                Matrah1 += tt.TaxableAmount.Value;
                                             }
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%1 KDV Matrahı Bulunamadı";
-                                            errorr.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value);
-                                            M1 = exub.KDVsiz;
+                                            errors.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value);
+                                            Matrah1 = exub.KDVsiz;
 
                                         }
                                     }
@@ -1293,30 +1291,30 @@ namespace UblToExcel
                                     {
                                         if (tt.TaxAmount.currencyID != "TRY")
                                         {
-                                            KDV2 += tt.TaxAmount.Value * exub.Doviz;
+                                            Vergi8 += tt.TaxAmount.Value * exub.Doviz;
                                         }
                                         else
                                         {
-                                            KDV2 += tt.TaxAmount.Value;
+                                            Vergi8 += tt.TaxAmount.Value;
                                         }
 
                                         if (tt.TaxableAmount != null)
                                         {
                                             if (tt.TaxableAmount.currencyID != "TRY")
                                             {
-                                                M2 += tt.TaxableAmount.Value * exub.Doviz;
+                                                Matrah8 += tt.TaxableAmount.Value * exub.Doviz;
                                             }
 
                                             else
                                             {
-                                                M2 += tt.TaxableAmount.Value;
+                                                Matrah8 += tt.TaxableAmount.Value;
                                             }
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%8 KDV Matrahı Bulunamadı";
-                                            errorr.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value); ;
-                                            M2 = exub.KDVsiz;
+                                            errors.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value); ;
+                                            Matrah8 = exub.KDVsiz;
 
                                         }
                                     }
@@ -1324,29 +1322,29 @@ namespace UblToExcel
                                     {
                                         if (tt.TaxAmount.currencyID != "TRY")
                                         {
-                                            KDV3 += tt.TaxAmount.Value * exub.Doviz;
+                                            Vergi18 += tt.TaxAmount.Value * exub.Doviz;
                                         }
                                         else
                                         {
-                                            KDV3 += tt.TaxAmount.Value;
+                                            Vergi18 += tt.TaxAmount.Value;
                                         }
 
                                         if (tt.TaxableAmount != null)
                                         {
                                             if (tt.TaxableAmount.currencyID != "TRY")
                                             {
-                                                M3 += tt.TaxableAmount.Value * exub.Doviz;
+                                                Matrah18 += tt.TaxableAmount.Value * exub.Doviz;
                                             }
                                             else
                                             {
-                                                M3 += tt.TaxableAmount.Value;
+                                                Matrah18 += tt.TaxableAmount.Value;
                                             }
                                         }
                                         else
                                         {
                                             exub.ErrorStatus += "%18 KDV Matrahı Bulunamadı";
-                                            errorr.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value);
-                                            M3 = exub.KDVsiz;
+                                            errors.AppendLine("Vergi/Matrah Hesabında Hata Oluştu Faturayı Kontrol Ediniz. (KDV siz Tutar Matrah Olarak Alındı)" + Environment.NewLine + " Fatura No: " + invoice.ID.Value);
+                                            Matrah18 = exub.KDVsiz;
 
                                         }
                                     }
@@ -1362,13 +1360,13 @@ namespace UblToExcel
                     }
 
                     exub.KDV0 = Vergi0;
-                    exub.KDV1 = KDV1;
-                    exub.KDV8 = KDV2;
-                    exub.KDV18 = KDV3;
+                    exub.KDV1 = Vergi1;
+                    exub.KDV8 = Vergi8;
+                    exub.KDV18 = Vergi18;
                     exub.Matrah0 = Matrah0;
-                    exub.Matrah1 = M1;
-                    exub.Matrah8 = M2;
-                    exub.Matrah18 = M3;
+                    exub.Matrah1 = Matrah1;
+                    exub.Matrah8 = Matrah8;
+                    exub.Matrah18 = Matrah18;
 
                 }
 
@@ -1400,7 +1398,7 @@ namespace UblToExcel
                 }
 
 
-                exub.Status = statuss;
+                exub.Status = status;
 
   
 
@@ -1410,9 +1408,9 @@ namespace UblToExcel
                     exub.ErrorStatus = "✔";
                 }
 
-                var exxx = this.exceled.FirstOrDefault(x => x.ETTN == exub.ETTN);
+                var existing = this.exceled.FirstOrDefault(x => x.ETTN == exub.ETTN);
 
-                if (exxx == null)
+                if (existing == null)
                 {
                     this.exceled.Add(exub);
                 }
@@ -1422,10 +1420,10 @@ namespace UblToExcel
             catch (Exception ex)
             {
                 if (exub == null) exub = new ExcelUBL();
-                errorr.AppendLine(exub.FNo).Append(" KONTROL EDİNİZ");
+                errors.AppendLine(exub.FNo).Append(" KONTROL EDİNİZ");
                 exub.ErrorStatus += "KONTROL EDİNİZ";
             }
-            return errorr.ToString();
+            return errors.ToString();
 
         }
 
@@ -1444,12 +1442,7 @@ namespace UblToExcel
         {
             using (MemoryStream m = new MemoryStream(input))
             {
-                using (MemoryStream compressedzipStream = new MemoryStream(input))
-                {
-   
-                    ICSharpCode.SharpZipLib.BZip2.BZip2.Compress(m, File.Create(path), true, 4);
-
-                }
+                ICSharpCode.SharpZipLib.BZip2.BZip2.Compress(m, File.Create(path), true, 4);
             }
         }
 
@@ -1533,12 +1526,12 @@ namespace UblToExcel
                 //Read the first Sheet from Excel file.
                 IXLWorksheet workSheet = workBook.Worksheets.First();
 
-                bool isFirstLineDensou = true;
+                bool isFirstLine = true;
 
                 //Loop through the Worksheet rows.
                 foreach (IXLRow row in workSheet.Rows())
                 {
-                    if (isFirstLineDensou)
+                    if (isFirstLine)
                     {
                         foreach (IXLCell cell in row.Cells())
                         {
@@ -1550,7 +1543,7 @@ namespace UblToExcel
                                 cariTable.Columns.Add(cell.Address.ColumnLetter);
                             }
                         }
-                        isFirstLineDensou = false;
+                        isFirstLine = false;
                     }  else
                     {
                         cariTable.Rows.Add();
@@ -1567,9 +1560,9 @@ namespace UblToExcel
                                 cariTable.Rows[cariTable.Rows.Count - 1][i] = cell.Value.ToString();
                                 i++;
                             }
-                        } catch(Exception xx)
+                        } catch(Exception ex)
                         {
-                            Console.WriteLine(xx);
+                            Console.WriteLine(ex);
                             throw;
                         }
                     }
@@ -1608,12 +1601,12 @@ namespace UblToExcel
                 //Read the first Sheet from Excel file.
                 IXLWorksheet workSheet = workBook.Worksheets.First();
 
-                bool isFirstLineDensou = true;
+                bool isFirstLine = true;
 
                 //Loop through the Worksheet rows.
                 foreach (IXLRow row in workSheet.Rows())
                 {
-                    if (isFirstLineDensou)
+                    if (isFirstLine)
                     {
                         foreach (IXLCell cell in row.Cells())
                         {
@@ -1657,7 +1650,7 @@ namespace UblToExcel
                                 ftTable.Columns.Add(cell.Address.ColumnLetter);
                             }
                         }
-                        isFirstLineDensou = false;
+                        isFirstLine = false;
                     }
                     else
                     {
@@ -2083,7 +2076,7 @@ namespace UblToExcel
                     return;
                 }
 
-                StringBuilder errorr = new StringBuilder();
+                StringBuilder errors = new StringBuilder();
 
 
                 foreach (var inv in invs)
@@ -2091,13 +2084,13 @@ namespace UblToExcel
                     var result = ConvertUbl(inv.Content, true, inv.HeaderStatus);
                     if (!string.IsNullOrWhiteSpace(result))
                     {
-                        errorr.AppendLine(result);
+                        errors.AppendLine(result);
                     }
                 }
 
-                if (!string.IsNullOrWhiteSpace(errorr.ToString()))
+                if (!string.IsNullOrWhiteSpace(errors.ToString()))
                 {
-                    System.Windows.MessageBox.Show(errorr.ToString());
+                    System.Windows.MessageBox.Show(errors.ToString());
                 }
 
                 SaveBaBS(this.exceled,true);
@@ -2142,7 +2135,7 @@ namespace UblToExcel
                     return;
                 }
 
-                StringBuilder errorr = new StringBuilder();
+                StringBuilder errors = new StringBuilder();
 
 
                 foreach (var inv in invs)
@@ -2150,13 +2143,13 @@ namespace UblToExcel
                     var result = ConvertUbl(inv.Content, false, inv.HeaderStatus);
                     if (!string.IsNullOrWhiteSpace(result))
                     {
-                        errorr.AppendLine(result);
+                        errors.AppendLine(result);
                     }
                 }
 
-                if (!string.IsNullOrWhiteSpace(errorr.ToString()))
+                if (!string.IsNullOrWhiteSpace(errors.ToString()))
                 {
-                    System.Windows.MessageBox.Show(errorr.ToString());
+                    System.Windows.MessageBox.Show(errors.ToString());
                 }
 
                 SaveBaBS(this.exceled,false);
@@ -2182,36 +2175,36 @@ namespace UblToExcel
                 if (invoiceXmlIcerik.IndexOf('<') > 0) invoiceXmlIcerik = invoiceXmlIcerik.Substring(invoiceXmlIcerik.IndexOf('<'));
                 document.LoadXml(invoiceXmlIcerik);
 
-                string base64Icerik = String.Empty;
+                string xsltIcerik = String.Empty;
 
                 var nodes = document.GetElementsByTagName("EmbeddedDocumentBinaryObject", "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2");
-                String xslt = String.Empty;
+                String xsltBase64 = String.Empty;
 
                 foreach (XmlNode node in nodes)
                 {
 
                     if (node.Attributes["DocumentType"] != null && node.Attributes["DocumentType"].Value == "XSLT")
                     {
-                        xslt = node.InnerText;
+                        xsltBase64 = node.InnerText;
                         break;
                     }
                     else if (node.Attributes["mimeCode"] != null && node.Attributes["mimeCode"].Value == "application/xml")
                     {
-                        xslt = node.InnerText;
+                        xsltBase64 = node.InnerText;
                         break;
                     }
                 }
 
 
-                base64Icerik = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(xslt));
+                xsltIcerik = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(xsltBase64));
 
-                if (base64Icerik.IndexOf('<') > 0) base64Icerik = base64Icerik.Substring(base64Icerik.IndexOf('<'));
+                if (xsltIcerik.IndexOf('<') > 0) xsltIcerik = xsltIcerik.Substring(xsltIcerik.IndexOf('<'));
 
 
 
                 StringWriter str = new StringWriter();
 
-                if (!String.IsNullOrEmpty(base64Icerik))
+                if (!String.IsNullOrEmpty(xsltIcerik))
                 {
 
                     Processor processor = new Processor();
@@ -2220,7 +2213,7 @@ namespace UblToExcel
                     processor.XmlResolver = XmlResolver.ThrowingResolver;
 
                     XsltCompiler compiler = processor.NewXsltCompiler();
-                    XsltExecutable executable = compiler.Compile(new StringReader(base64Icerik));
+                    XsltExecutable executable = compiler.Compile(new StringReader(xsltIcerik));
                     XsltTransformer transformer = executable.Load();
 
 

@@ -18,9 +18,9 @@ namespace UblToExcel.Codes
     {
         MainWindow MainInstance = null;
         private EDMService.REQUEST_HEADERType _requestHeader;
-        public EDM(MainWindow maino)
+        public EDM(MainWindow mainWindow)
         {
-            MainInstance = maino;
+            MainInstance = mainWindow;
         }
         /// <summary>
         /// Lazily builds the single shared request header; callers mutate it, so the session id set
@@ -55,7 +55,7 @@ namespace UblToExcel.Codes
                 return _requestHeader;
             }
         }
-        public async Task<List<MainWindow.Invoce>> GetInvoices(string dir, DateTime dttt1, DateTime dttt2, bool includeCancels, string user, string pass)
+        public async Task<List<MainWindow.Invoce>> GetInvoices(string dir, DateTime startDate, DateTime endDate, bool includeCancels, string user, string pass)
         {
             // The password is kept encrypted for the Windows user (see Settings1.LastPass).
             Settings1.Default.LastUser = user;
@@ -64,8 +64,8 @@ namespace UblToExcel.Codes
 
             // Only the dates are used, and a reversed range is swapped so the query always runs
             // from the earlier day to the later one.
-            DateTime dt1 = dttt1.Date;
-            DateTime dt2 = dttt2.Date;
+            DateTime dt1 = startDate.Date;
+            DateTime dt2 = endDate.Date;
             if (dt1 > dt2)
             {
                 var temp = dt1;
@@ -77,33 +77,33 @@ namespace UblToExcel.Codes
             dt2 = dt2.AddDays(1).AddMilliseconds(-1);
 
             var listing = new List<EDMService.INVOICE>();
-            var listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
+            var page = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             // The service returns at most 500 invoices per call, so a full page means more may
             // follow; a shorter page ends the loop.
-            while (listo?.Count == 500)
+            while (page?.Count == 500)
             {
-                foreach (var vvv in listo)
+                foreach (var invoice in page)
                 {
-                    if (!listing.Any(x => x.UUID == vvv.UUID))
+                    if (!listing.Any(x => x.UUID == invoice.UUID))
                     {
-                        listing.Add(vvv);
+                        listing.Add(invoice);
                     }
                 }
                 // The next page starts at the last invoice's issue date rather than just after it,
                 // so invoices sharing that timestamp are fetched again; the UUID checks above
                 // drop the repeats. When a whole page shares the start timestamp, the next page
                 // starts one millisecond later, so the loop ends.
-                var next = listo.Last().HEADER.ISSUE_DATE;
+                var next = page.Last().HEADER.ISSUE_DATE;
                 dt1 = next > dt1 ? next : dt1.AddMilliseconds(1);
-                listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
+                page = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             }
             // A failed login or query gives null, which the caller reports as no invoices found.
-            if (listo == null) return null;
-            foreach (var vvv in listo)
+            if (page == null) return null;
+            foreach (var invoice in page)
             {
-                if (!listing.Any(x => x.UUID == vvv.UUID))
+                if (!listing.Any(x => x.UUID == invoice.UUID))
                 {
-                    listing.Add(vvv);
+                    listing.Add(invoice);
                 }
             }
 
@@ -122,10 +122,10 @@ namespace UblToExcel.Codes
             Directory.CreateDirectory(inDirH);
             Directory.CreateDirectory(outDirH);
             string fileName = "";
-            string saveDiro = "";
+            string saveDir = "";
             string fileNameH = "";
             var isAdded = false;
-            var invss = new List<MainWindow.Invoce>();
+            var invoices = new List<MainWindow.Invoce>();
 
             foreach (var item in listing)
             {
@@ -141,7 +141,7 @@ namespace UblToExcel.Codes
 
                 fileNameH = (item.HEADER.DIRECTION == "IN" ? inDirH : outDirH) + item.ID + "_" + item.UUID + ".json";
                 fileName = (item.HEADER.DIRECTION == "IN" ? inDir : outDir) + item.ID + "_" + item.UUID + ".xml.bz2";
-                saveDiro = (item.HEADER.DIRECTION == "IN" ? inDir : outDir);
+                saveDir = (item.HEADER.DIRECTION == "IN" ? inDir : outDir);
                 // A cached invoice is reused only when both the compressed XML and its JSON header
                 // exist and are non-empty; otherwise it is downloaded again and both files are
                 // rewritten.
@@ -151,7 +151,7 @@ namespace UblToExcel.Codes
                     FileInfo fi2 = new FileInfo(fileNameH);
                     if (fi.Length > 0 && fi2.Length > 0)
                     {
-                        invss.Add(new MainWindow.Invoce()
+                        invoices.Add(new MainWindow.Invoce()
                         {
                             Content = DecompressAndRead(fileName),
                             HeaderStatus = JsonConvert.DeserializeObject<EDMService.INVOICEHEADER>(await File.ReadAllTextAsync(fileNameH)).STATUS,
@@ -160,23 +160,23 @@ namespace UblToExcel.Codes
                     }
                 }
                 // GetInvoice can return null, and that null is added to the result list as it is.
-                if (!isAdded) invss.Add(await GetInvoice(item.UUID, saveDiro, user, pass));
+                if (!isAdded) invoices.Add(await GetInvoice(item.UUID, saveDir, user, pass));
                 MainInstance.pBar.Value += 1;
                 MainInstance.barCurrent.Text = MainInstance.pBar.Value + "";
             }
 
-            return invss;
+            return invoices;
         }
 
-        public async Task<List<EDMService.INVOICE>> GetInvoicesInner(string dir, DateTime dttt1, DateTime dttt2, string user, string pass, bool relogin = true)
+        public async Task<List<EDMService.INVOICE>> GetInvoicesInner(string dir, DateTime startDate, DateTime endDate, string user, string pass, bool relogin = true)
         {
             try
             {
-                EDMService.EFaturaEDMPortClient _service = new EDMService.EFaturaEDMPortClient();
-                _service.Endpoint.EndpointBehaviors.Add(new InspectorBehavior());
-                _service.Endpoint.Binding = App.Binding;
+                EDMService.EFaturaEDMPortClient service = new EDMService.EFaturaEDMPortClient();
+                service.Endpoint.EndpointBehaviors.Add(new InspectorBehavior());
+                service.Endpoint.Binding = App.Binding;
 
-                EDMService.REQUEST_HEADERType _requestHeader = GetRequestHeader;
+                EDMService.REQUEST_HEADERType requestHeader = GetRequestHeader;
 
                 EDMService.LoginRequest loginRequest = new EDMService.LoginRequest();
                 loginRequest.USER_NAME = user;
@@ -187,10 +187,10 @@ namespace UblToExcel.Codes
                 // reused.
                 if (string.IsNullOrWhiteSpace(GetRequestHeader.SESSION_ID))
                 {
-                    EDMService.LoginResponse resp = (await _service.LoginAsync(loginRequest)).LoginResponse;
+                    EDMService.LoginResponse resp = (await service.LoginAsync(loginRequest)).LoginResponse;
                     if (!string.IsNullOrEmpty(resp.SESSION_ID) && resp.SESSION_ID != "0")
                     {
-                        _requestHeader.SESSION_ID = resp.SESSION_ID;
+                        requestHeader.SESSION_ID = resp.SESSION_ID;
                     }
                     else
                     {
@@ -210,9 +210,9 @@ namespace UblToExcel.Codes
                 EDMService.GetInvoiceRequestINVOICE_SEARCH_KEY invoiceSearchKey = new EDMService.GetInvoiceRequestINVOICE_SEARCH_KEY
                 {
                     DIRECTION = direction,
-                    START_DATE = dttt1,
+                    START_DATE = startDate,
                     START_DATESpecified = true,
-                    END_DATE = dttt2,
+                    END_DATE = endDate,
                     END_DATESpecified = true,
                     LIMIT = limit,
                     LIMITSpecified = (limit != Int32.MaxValue),
@@ -225,12 +225,10 @@ namespace UblToExcel.Codes
                 getInvoiceRequest.HEADER_ONLY = (downloadcontent == true ? "N" : "Y");
                 getInvoiceRequest.INVOICE_CONTENT_TYPE = (contenttype == "XML" ? EDMService.INVOICE_CONTENT_TYPE.XML : (contenttype == "PDF" ? EDMService.INVOICE_CONTENT_TYPE.PDF : (contenttype == "ZIP" ? EDMService.INVOICE_CONTENT_TYPE.ZIP : EDMService.INVOICE_CONTENT_TYPE.XML)));
                 getInvoiceRequest.INVOICE_SEARCH_KEY = invoiceSearchKey;
-                getInvoiceRequest.REQUEST_HEADER = _requestHeader;
+                getInvoiceRequest.REQUEST_HEADER = requestHeader;
 
                 // Sorted by issue date so the last element gives the start of the next page.
-                var invoiceListResponseMeasure = (await _service.GetInvoiceAsync(getInvoiceRequest)).GetInvoiceResponse.OrderBy(x => x.HEADER.ISSUE_DATE).ToList();
-
-                List<EDMService.INVOICE> invoiceListResponse = invoiceListResponseMeasure;
+                List<EDMService.INVOICE> invoiceListResponse = (await service.GetInvoiceAsync(getInvoiceRequest)).GetInvoiceResponse.OrderBy(x => x.HEADER.ISSUE_DATE).ToList();
                 foreach (var invoice in invoiceListResponse)
                 {
                     // The direction the caller asked for is written onto every header so the
@@ -247,7 +245,7 @@ namespace UblToExcel.Codes
                 if (relogin && (e.Message.Contains("The caller was not authenticated by the service.") || e.Message.Contains("Aktif Session bulunamadi")))
                 {
                     GetRequestHeader.SESSION_ID = "";
-                    return await GetInvoicesInner(dir, dttt1, dttt2, user, pass, false);
+                    return await GetInvoicesInner(dir, startDate, endDate, user, pass, false);
                 }
                 return null;
             }
@@ -257,12 +255,12 @@ namespace UblToExcel.Codes
         {
             try
             {
-                EDMService.EFaturaEDMPortClient _service = new EDMService.EFaturaEDMPortClient();
+                EDMService.EFaturaEDMPortClient service = new EDMService.EFaturaEDMPortClient();
                 //Inspector for request response preview
-                _service.Endpoint.EndpointBehaviors.Add(new InspectorBehavior());
-                _service.Endpoint.Binding = App.Binding;
+                service.Endpoint.EndpointBehaviors.Add(new InspectorBehavior());
+                service.Endpoint.Binding = App.Binding;
 
-                EDMService.REQUEST_HEADERType _requestHeader = GetRequestHeader;
+                EDMService.REQUEST_HEADERType requestHeader = GetRequestHeader;
 
                 EDMService.LoginRequest loginRequest = new EDMService.LoginRequest();
                 loginRequest.USER_NAME = user;
@@ -271,10 +269,10 @@ namespace UblToExcel.Codes
                 loginRequest.REQUEST_HEADER.ACTION_DATE = DateTime.Now;
                 if (string.IsNullOrWhiteSpace(GetRequestHeader.SESSION_ID))
                 {
-                    EDMService.LoginResponse resp = (await _service.LoginAsync(loginRequest)).LoginResponse;
+                    EDMService.LoginResponse resp = (await service.LoginAsync(loginRequest)).LoginResponse;
                     if (!string.IsNullOrEmpty(resp.SESSION_ID) && resp.SESSION_ID != "0")
                     {
-                        _requestHeader.SESSION_ID = resp.SESSION_ID;
+                        requestHeader.SESSION_ID = resp.SESSION_ID;
                     }
                     else
                     {
@@ -310,11 +308,10 @@ namespace UblToExcel.Codes
                 getInvoiceRequest.HEADER_ONLY = "N";
                 getInvoiceRequest.INVOICE_CONTENT_TYPE = (contenttype == "XML" ? EDMService.INVOICE_CONTENT_TYPE.XML : (contenttype == "PDF" ? EDMService.INVOICE_CONTENT_TYPE.PDF : (contenttype == "ZIP" ? EDMService.INVOICE_CONTENT_TYPE.ZIP : EDMService.INVOICE_CONTENT_TYPE.XML)));
                 getInvoiceRequest.INVOICE_SEARCH_KEY = invoiceSearchKey;
-                getInvoiceRequest.REQUEST_HEADER = _requestHeader;
+                getInvoiceRequest.REQUEST_HEADER = requestHeader;
 
-                EDMService.INVOICE[] invoiceListResponseMeasure = (await _service.GetInvoiceAsync(getInvoiceRequest)).GetInvoiceResponse;
-                EDMService.INVOICE[] invoiceListResponse = invoiceListResponseMeasure;
-                var invss = new List<MainWindow.Invoce>();
+                EDMService.INVOICE[] invoiceListResponse = (await service.GetInvoiceAsync(getInvoiceRequest)).GetInvoiceResponse;
+                var invoices = new List<MainWindow.Invoce>();
                 var headerDir = saveDir + "Header\\";
 
                 // Each returned invoice is cached as bzip2 XML plus a JSON header under saveDir,
@@ -327,7 +324,7 @@ namespace UblToExcel.Codes
                         {
                             CompressAndWrite(item.CONTENT.Value, saveDir + item.ID + "_" + item.UUID + ".xml.bz2");
                             await File.WriteAllTextAsync(headerDir + item.ID + "_" + item.UUID + ".json", JsonConvert.SerializeObject(item.HEADER));
-                            invss.Add(new MainWindow.Invoce()
+                            invoices.Add(new MainWindow.Invoce()
                             {
                                 Content = System.Text.Encoding.UTF8.GetString(item.CONTENT.Value),
                                 HeaderStatus = item.HEADER.STATUS,
@@ -344,7 +341,7 @@ namespace UblToExcel.Codes
                 }
 
                 // Only the first invoice is returned; an empty response gives null.
-                return invss.FirstOrDefault();
+                return invoices.FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -367,13 +364,10 @@ namespace UblToExcel.Codes
         {
             using (MemoryStream sourceStream = new MemoryStream(input))//compress
             {
-                using (MemoryStream orginalStream = new MemoryStream(input))
+                using (var file = File.Create(path))
                 {
-                    using (var file = File.Create(path))
-                    {
-                        // The true argument closes both streams when compression finishes.
-                        BZip2.Compress(sourceStream, file, true, 4);
-                    }
+                    // The true argument closes both streams when compression finishes.
+                    BZip2.Compress(sourceStream, file, true, 4);
                 }
             }
         }
@@ -382,12 +376,12 @@ namespace UblToExcel.Codes
         /// </summary>
         public static string DecompressAndRead(string path)
         {
-            using (FileStream OpenFileStream = File.OpenRead(path))
+            using (FileStream fileStream = File.OpenRead(path))
             {
-                using (MemoryStream MemoryStreamPath = new MemoryStream())
+                using (MemoryStream memoryStream = new MemoryStream())
                 {
-                    BZip2.Decompress(OpenFileStream, MemoryStreamPath, true);
-                    return Encoding.UTF8.GetString(MemoryStreamPath.ToArray());
+                    BZip2.Decompress(fileStream, memoryStream, true);
+                    return Encoding.UTF8.GetString(memoryStream.ToArray());
                 }
             }
         }

@@ -19,9 +19,9 @@ namespace UblToExcel.Codes
     {
         private MainWindow MainInstance;
         private BrilavikCommon.REQUEST_HEADERType _requestHeader;
-        public Izibiz(MainWindow maino)
+        public Izibiz(MainWindow mainWindow)
         {
-            this.MainInstance = maino;
+            this.MainInstance = mainWindow;
         }
 
         private BrilavikCommon.REQUEST_HEADERType GetRequestHeader
@@ -52,7 +52,7 @@ namespace UblToExcel.Codes
             }
         }
 
-        public async Task<List<MainWindow.Invoce>> GetInvoices(string dir, DateTime dttt1, DateTime dttt2, bool includeCancels, string user, string pass)
+        public async Task<List<MainWindow.Invoce>> GetInvoices(string dir, DateTime startDate, DateTime endDate, bool includeCancels, string user, string pass)
         {
             // The last user and password are saved to settings before any request, even if login
             // then fails; the password is kept encrypted for the Windows user (see Settings1.LastPass).
@@ -62,8 +62,8 @@ namespace UblToExcel.Codes
 
             // Only the date part is used and the bounds are swapped if given backwards, so either
             // order of picker values gives the same range.
-            DateTime dt1 = dttt1.Date;
-            DateTime dt2 = dttt2.Date;
+            DateTime dt1 = startDate.Date;
+            DateTime dt2 = endDate.Date;
             if (dt1 > dt2)
             {
                 DateTime temp = dt1;
@@ -75,15 +75,15 @@ namespace UblToExcel.Codes
             dt2 = dt2.AddDays(1).AddMilliseconds(-1);
 
             List<INVOICE> listing = new List<INVOICE>();
-            var listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
-            // listo is null when login or the query fails; GetInvoices then returns null, which the
+            var page = await GetInvoicesInner(dir, dt1, dt2, user, pass);
+            // page is null when login or the query fails; GetInvoices then returns null, which the
             // caller reports as no invoices found.
-            while (listo?.Count(x => x.HEADER.ISSUE_DATESpecified) == 500)
+            while (page?.Count(x => x.HEADER.ISSUE_DATESpecified) == 500)
             {
-                foreach (var vvv in listo)
+                foreach (var invoice in page)
                 {
-                    if (!listing.Any(x => x.UUID == vvv.UUID))
-                    { listing.Add(vvv); }
+                    if (!listing.Any(x => x.UUID == invoice.UUID))
+                    { listing.Add(invoice); }
                 }
                 // Only e-invoices count toward the page of 500; the e-archive entries appended after
                 // them carry no issue date. The next page starts at the issue date of the last
@@ -92,15 +92,15 @@ namespace UblToExcel.Codes
                 // start timestamp, the next page starts one millisecond later, so the loop ends.
                 // A page of exactly 500 is taken to mean more remain, so a final page of 500 costs
                 // one extra call.
-                var next = listo.Last(x => x.HEADER.ISSUE_DATESpecified).HEADER.ISSUE_DATE;
+                var next = page.Last(x => x.HEADER.ISSUE_DATESpecified).HEADER.ISSUE_DATE;
                 dt1 = next > dt1 ? next : dt1.AddMilliseconds(1);
-                listo = await GetInvoicesInner(dir, dt1, dt2, user, pass);
+                page = await GetInvoicesInner(dir, dt1, dt2, user, pass);
             }
-            if (listo == null) return null;
-            foreach (var vvv in listo)
+            if (page == null) return null;
+            foreach (var invoice in page)
             {
-                if (!listing.Any(x => x.UUID == vvv.UUID))
-                { listing.Add(vvv); }
+                if (!listing.Any(x => x.UUID == invoice.UUID))
+                { listing.Add(invoice); }
             }
 
             MainInstance.pBar.Maximum = listing.Count;
@@ -118,11 +118,11 @@ namespace UblToExcel.Codes
             Directory.CreateDirectory(outDirH);
 
             string fileName = "";
-            string saveDiro = "";
+            string saveDir = "";
             string fileNameH = "";
             bool isAdded = false;
 
-            List<MainWindow.Invoce> invss = new List<MainWindow.Invoce>();
+            List<MainWindow.Invoce> invoices = new List<MainWindow.Invoce>();
             foreach (var item in listing)
             {
                 // Cancelled invoices are skipped but still advance the progress bar, so the bar
@@ -142,7 +142,7 @@ namespace UblToExcel.Codes
                 // compressed XML.
                 fileNameH = (item.HEADER.DIRECTION == "IN" ? inDirH : outDirH) + item.ID + "_" + item.UUID + ".json";
                 fileName = (item.HEADER.DIRECTION == "IN" ? inDir : outDir) + item.ID + "_" + item.UUID + ".xml.bz2";
-                saveDiro = (item.HEADER.DIRECTION == "IN" ? inDir : outDir);
+                saveDir = (item.HEADER.DIRECTION == "IN" ? inDir : outDir);
                 // A cached invoice is used only when both files exist and are non-empty, so a
                 // half-written pair is downloaded again.
                 if (File.Exists(fileName) && File.Exists(fileNameH))
@@ -151,7 +151,7 @@ namespace UblToExcel.Codes
                     FileInfo fi2 = new FileInfo(fileNameH);
                     if (fi.Length > 0 && fi2.Length > 0)
                     {
-                        invss.Add(new MainWindow.Invoce()
+                        invoices.Add(new MainWindow.Invoce()
                         {
                             Content = DecompressAndRead(fileName),
                             HeaderStatus = JsonConvert.DeserializeObject<Brilavik.EFatura.INVOICEHEADER>(await File.ReadAllTextAsync(fileNameH)).STATUS
@@ -161,14 +161,14 @@ namespace UblToExcel.Codes
                 }
 
                 if (!isAdded)
-                    invss.Add(await GetInvoice(item.UUID, item.HEADER.DIRECTION, saveDiro, user, pass));
+                    invoices.Add(await GetInvoice(item.UUID, item.HEADER.DIRECTION, saveDir, user, pass));
                 MainInstance.pBar.Value++;
                 MainInstance.barCurrent.Text = MainInstance.pBar.Value + "";
             }
-            return invss;
+            return invoices;
         }
 
-        public async Task<List<INVOICE>> GetInvoicesInner(string dir, DateTime dttt1, DateTime dttt2, string user, string pass, bool relogin = true)
+        public async Task<List<INVOICE>> GetInvoicesInner(string dir, DateTime startDate, DateTime endDate, string user, string pass, bool relogin = true)
         {
             try
             {
@@ -176,31 +176,30 @@ namespace UblToExcel.Codes
                 client.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2443/EFaturaOIB?wsdl");
                 client.Endpoint.Binding = App.Binding;
 
-                var client2 = new AuthenticationServicePortClient();
-                client2.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2483/AuthenticationWS?wsdl");
-                client2.Endpoint.Binding = App.Binding;
+                var authClient = new AuthenticationServicePortClient();
+                authClient.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2483/AuthenticationWS?wsdl");
+                authClient.Endpoint.Binding = App.Binding;
 
-                var auth = await client2.LoginAsync(new LoginRequest
+                var auth = await authClient.LoginAsync(new LoginRequest
                 {
                     USER_NAME = user,
                     PASSWORD = pass,
                     REQUEST_HEADER = GetRequestHeader
                 });
-                var lorRes = auth.LoginResponse;
-                var header = new REQUEST_HEADERType();
-                // The new instance is discarded; header is the shared cached header, so writing
-                // SESSION_ID here changes it for every later request.
-                header = _requestHeader;
+                var loginResponse = auth.LoginResponse;
+                // header is the shared cached header, so writing SESSION_ID here changes it for
+                // every later request.
+                var header = _requestHeader;
                 // A missing session or the value "0" is taken as a failed login and yields null
                 // rather than an exception.
-                if (!String.IsNullOrEmpty(lorRes.SESSION_ID) && lorRes.SESSION_ID != "0")
+                if (!String.IsNullOrEmpty(loginResponse.SESSION_ID) && loginResponse.SESSION_ID != "0")
                 {
-                    header.SESSION_ID = lorRes.SESSION_ID;
+                    header.SESSION_ID = loginResponse.SESSION_ID;
                 }
                 else
                 { return null; }
 
-                bool includeHeaderOnly = false;
+                bool downloadContent = false;
                 string contentType = "XML";
                 bool readIncluded = true;
                 int limit = Int32.MaxValue;
@@ -211,13 +210,13 @@ namespace UblToExcel.Codes
                 // the service applies its own page size.
                 var request = new GetInvoiceRequest
                 {
-                    HEADER_ONLY = includeHeaderOnly ? "N" : "Y",
+                    HEADER_ONLY = downloadContent ? "N" : "Y",
                     INVOICE_SEARCH_KEY = new GetInvoiceRequestINVOICE_SEARCH_KEY
                     {
                         DIRECTION = direction,
-                        START_DATE = dttt1,
+                        START_DATE = startDate,
                         START_DATESpecified = true,
-                        END_DATE = dttt2,
+                        END_DATE = endDate,
                         END_DATESpecified = true,
                         LIMIT = limit,
                         LIMITSpecified = limit == Int32.MaxValue ? false : true,
@@ -226,8 +225,6 @@ namespace UblToExcel.Codes
                     },
                     REQUEST_HEADER = header
                 };
-                List<string> inInvoices = new List<string>();
-                List<string> outInvoices = new List<string>();
 
                 GetInvoiceResponse res = null;
                 try
@@ -249,28 +246,28 @@ namespace UblToExcel.Codes
                 //e-arsiv
                 if (direction != "IN")
                 {
-                    EFaturaArchivePortClient client3 = new EFaturaArchivePortClient();
-                    client3.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2453/EIArchiveWS/EFaturaArchive?wsdl");
-                    client3.Endpoint.Binding = App.Binding;
+                    EFaturaArchivePortClient archiveClient = new EFaturaArchivePortClient();
+                    archiveClient.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2453/EIArchiveWS/EFaturaArchive?wsdl");
+                    archiveClient.Endpoint.Binding = App.Binding;
 
                     var req2 = new GetEArchiveInvoiceListRequest
                     {
                         REQUEST_HEADER = _requestHeader,
-                        START_DATE = dttt1,
+                        START_DATE = startDate,
                         START_DATESpecified = true,
-                        END_DATE = dttt2,
+                        END_DATE = endDate,
                         END_DATESpecified = true,
                         LIMIT = limit,
                         LIMITSpecified = limit == Int32.MaxValue ? false : true,
                         REPORT_INCLUDED = true,
                         REPORT_INCLUDEDSpecified = true,
                         CONTENT_TYPE = contentType == "XML" ? "XML" : contentType == "PDF" ? "PDF" : contentType == "ZIP" ? "ALL" : "XML",
-                        HEADER_ONLY = includeHeaderOnly ? "N" : "Y"
+                        HEADER_ONLY = downloadContent ? "N" : "Y"
                     };
                     GetEArchiveInvoiceListResponse res2 = null;
                     try
                     {
-                        res2 = (await client3.GetEArchiveInvoiceListAsync(req2))?.GetEArchiveInvoiceListResponse;
+                        res2 = (await archiveClient.GetEArchiveInvoiceListAsync(req2))?.GetEArchiveInvoiceListResponse;
                     }
                     catch (Exception ex4)
                     { }
@@ -312,7 +309,7 @@ namespace UblToExcel.Codes
                 if (relogin && (exi.Message.Contains("The caller was not authenticated by the service.") || exi.Message.Contains("Aktif Session bulunamadi")))
                 {
                     GetRequestHeader.SESSION_ID = "";
-                    return await GetInvoicesInner(dir, dttt1, dttt2, user, pass, false);
+                    return await GetInvoicesInner(dir, startDate, endDate, user, pass, false);
                 }
                 else
                 { return null; }
@@ -327,27 +324,26 @@ namespace UblToExcel.Codes
                 client.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2443/EFaturaOIB?wsdl");
                 client.Endpoint.Binding = App.Binding;
 
-                var client2 = new AuthenticationServicePortClient();
-                client2.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2483/AuthenticationWS?wsdl");
-                client2.Endpoint.Binding = App.Binding;
+                var authClient = new AuthenticationServicePortClient();
+                authClient.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2483/AuthenticationWS?wsdl");
+                authClient.Endpoint.Binding = App.Binding;
 
-                var auth = await client2.LoginAsync(new LoginRequest
+                var auth = await authClient.LoginAsync(new LoginRequest
                 {
                     USER_NAME = user,
                     PASSWORD = pass,
                     REQUEST_HEADER = GetRequestHeader
                 });
-                var lorRes = auth.LoginResponse;
-                var header = new BrilavikCommon.REQUEST_HEADERType();
-                header = _requestHeader;
-                if (!String.IsNullOrEmpty(lorRes.SESSION_ID) && lorRes.SESSION_ID != "0")
+                var loginResponse = auth.LoginResponse;
+                var header = _requestHeader;
+                if (!String.IsNullOrEmpty(loginResponse.SESSION_ID) && loginResponse.SESSION_ID != "0")
                 {
-                    header.SESSION_ID = lorRes.SESSION_ID;
+                    header.SESSION_ID = loginResponse.SESSION_ID;
                 }
                 else
                 { return null; }
                 string uuid = ettn;
-                bool includeHeaderOnly = true;
+                bool downloadContent = true;
                 string contentType = "XML";
                 bool readIncluded = true;
                 int limit = Int32.MaxValue;
@@ -384,9 +380,9 @@ namespace UblToExcel.Codes
                 // A UUID not found among e-invoices is looked up in the e-archive service instead.
                 if (invoices == null || invoices.Any() == false)
                 {
-                    EFaturaArchivePortClient client3 = new EFaturaArchivePortClient();
-                    client3.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2453/EIArchiveWS/EFaturaArchive?wsdl");
-                    client3.Endpoint.Binding = App.Binding;
+                    EFaturaArchivePortClient archiveClient = new EFaturaArchivePortClient();
+                    archiveClient.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2453/EIArchiveWS/EFaturaArchive?wsdl");
+                    archiveClient.Endpoint.Binding = App.Binding;
 
                     var req2 = new GetEArchiveInvoiceListRequest
                     {
@@ -400,13 +396,13 @@ namespace UblToExcel.Codes
                         REPORT_INCLUDED = true,
                         REPORT_INCLUDEDSpecified = true,
                         CONTENT_TYPE = contentType == "XML" ? "XML" : contentType == "PDF" ? "PDF" : contentType == "ZIP" ? "ALL" : "XML",
-                        HEADER_ONLY = includeHeaderOnly ? "N" : "Y",
+                        HEADER_ONLY = downloadContent ? "N" : "Y",
                         UUID = uuid
                     };
                     GetEArchiveInvoiceListResponse res2 = null;
                     try
                     {
-                        res2 = (await client3.GetEArchiveInvoiceListAsync(req2))?.GetEArchiveInvoiceListResponse;
+                        res2 = (await archiveClient.GetEArchiveInvoiceListAsync(req2))?.GetEArchiveInvoiceListResponse;
                     }
                     catch (Exception ex4)
                     {
@@ -417,7 +413,7 @@ namespace UblToExcel.Codes
                     {
                         foreach (var item in invoices2)
                         {
-                            byte[] a = null;
+                            byte[] xml = null;
                             // E-archive content arrives zipped; only the first entry is read as
                             // the invoice XML.
                             using (var z = new MemoryStream(item.CONTENT.Value))
@@ -430,7 +426,7 @@ namespace UblToExcel.Codes
                                         using (var ms = new MemoryStream())
                                         {
                                             ss.CopyTo(ms);
-                                            a = ms.ToArray();
+                                            xml = ms.ToArray();
                                             break;
                                         }
                                     }
@@ -440,7 +436,7 @@ namespace UblToExcel.Codes
                             {
                                 CONTENT = new base64Binary
                                 {
-                                    Value = a,
+                                    Value = xml,
                                     contentType = "XML"
                                 },
                                 UUID = item.HEADER.UUID,
@@ -451,7 +447,7 @@ namespace UblToExcel.Codes
                                     DIRECTION = "OUT"
                                 }
                             });
-                            a = null;
+                            xml = null;
                         }
                     }
                     req2 = null;
@@ -460,11 +456,11 @@ namespace UblToExcel.Codes
                 }
 
                 List<MainWindow.Invoce> listing = new List<MainWindow.Invoce>();
-                string fileNameH = saveDir + "Header\\";
+                string headerDir = saveDir + "Header\\";
 
-                // includeHeaderOnly is always true here, so every fetched invoice is cached and
+                // downloadContent is always true here, so every fetched invoice is cached and
                 // converted.
-                if (includeHeaderOnly)
+                if (downloadContent)
                 {
                     foreach (Brilavik.EFatura.INVOICE item in invoices.ToList())
                     {
@@ -473,7 +469,7 @@ namespace UblToExcel.Codes
                             // The XML is written compressed and its header as JSON, which is the
                             // pair GetInvoices reads back on later runs.
                             CompressAndWrite(item.CONTENT.Value, saveDir + item.ID + "_" + item.UUID + ".xml.bz2");
-                            await File.WriteAllTextAsync(fileNameH + item.ID + "_" + item.UUID + ".json", JsonConvert.SerializeObject(item.HEADER));
+                            await File.WriteAllTextAsync(headerDir + item.ID + "_" + item.UUID + ".json", JsonConvert.SerializeObject(item.HEADER));
                             listing.Add(new MainWindow.Invoce()
                             {
                                 Content = Encoding.UTF8.GetString(item.CONTENT.Value),
@@ -510,12 +506,9 @@ namespace UblToExcel.Codes
         {
             using (var s = new MemoryStream(input))
             {
-                using (var s2 = new MemoryStream(input))
-                {
-                    // Compresses at block size 4, and the true flag makes the library close both
-                    // streams, which also closes the file handle from File.Create.
-                    ICSharpCode.SharpZipLib.BZip2.BZip2.Compress(s, File.Create(path), true, 4);
-                }
+                // Compresses at block size 4, and the true flag makes the library close both
+                // streams, which also closes the file handle from File.Create.
+                ICSharpCode.SharpZipLib.BZip2.BZip2.Compress(s, File.Create(path), true, 4);
             }
         }
 
