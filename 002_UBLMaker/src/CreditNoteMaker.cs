@@ -219,7 +219,7 @@ namespace UBLMaker
                     var taxExemptionNote = taxObject.GetValue("taxExemptionNote")?.ToString() ?? "";
                     var sub = new TaxSub
                     {
-                        CalcSeq = string.IsNullOrEmpty(calculationSequence) ? (decimal?)null : Convert.ToDecimal(calculationSequence),
+                        CalcSeq = string.IsNullOrEmpty(calculationSequence) ? null : Convert.ToDecimal(calculationSequence),
                         TaxExemp = taxExemptionNote,
                         TaxExempCode = taxExemptionCode,
                         TaxAmount = Math.Round(Convert.ToDecimal(taxAmount), 2),

@@ -23,7 +23,7 @@ namespace UBLMaker
                 string serno = JsonDespatch.GetValue("SerialNo")?.ToString()??"";
 
 
-                Invoice.Party sender = null;
+                Invoice.Party buyer = null;
                 var receiverJson = (JObject)JsonDespatch.GetValue("receiver");
                 if (receiverJson != null)
                 {
@@ -53,25 +53,25 @@ namespace UBLMaker
                     // repeated for every party below.
                     if (taxNumber.Length == 10)
                     {
-                        sender = new Invoice.Party(taxNumber, name, country, city, subCity, taxOffice);
+                        buyer = new Invoice.Party(taxNumber, name, country, city, subCity, taxOffice);
                     }
                     else
                     {
-                        sender = new Invoice.Party(taxNumber, firstName, familyName, country, city, subCity, taxOffice)
+                        buyer = new Invoice.Party(taxNumber, firstName, familyName, country, city, subCity, taxOffice)
                         {
                             pers = { MiddleName = middleName }
                         };
                     }
 
-                    sender.Email = email;
-                    sender.Phone = phone;
-                    sender.Fax = fax;
-                    sender.Website = web;
-                    sender.Adress.PostalZone = postalzone;
-                    sender.Adress.InDoorNumber = indoornumber;
-                    sender.Adress.StreetName = streetname;
-                    sender.Adress.OutDoorNumber = outdoornumber;
-                    sender.Adress.District = district;
+                    buyer.Email = email;
+                    buyer.Phone = phone;
+                    buyer.Fax = fax;
+                    buyer.Website = web;
+                    buyer.Adress.PostalZone = postalzone;
+                    buyer.Adress.InDoorNumber = indoornumber;
+                    buyer.Adress.StreetName = streetname;
+                    buyer.Adress.OutDoorNumber = outdoornumber;
+                    buyer.Adress.District = district;
                 }
 
 
@@ -264,7 +264,7 @@ namespace UBLMaker
                 // buyer party.
                 despatch.DeliveryCustomerParty = receiver==null?new DespatchAdvice21.CustomerPartyType()
                 {
-                    Party = GetPartyType(sender)
+                    Party = GetPartyType(buyer)
                 }: new DespatchAdvice21.CustomerPartyType()
                 {
                     Party = GetPartyType(receiver)
@@ -272,7 +272,7 @@ namespace UBLMaker
                 despatch.BuyerCustomerParty =
                     new DespatchAdvice21.CustomerPartyType()
                     {
-                        Party = GetPartyType(sender)
+                        Party = GetPartyType(buyer)
                     };
                 despatch.DespatchSupplierParty =
                     new DespatchAdvice21.SupplierPartyType()
@@ -306,11 +306,11 @@ namespace UBLMaker
 
 
                 int invLineID = 1;
-                var InvoiceLines = new List<DespatchAdvice21.DespatchLineType>();
+                var despatchLines = new List<DespatchAdvice21.DespatchLineType>();
                 var lineArray = (JArray)JsonDespatch.GetValue("Lines");
                 // Declared outside the loop, so each line whose "Extras" parses overwrites it;
                 // only the last such line's values reach the references built after the loop.
-                JObject linx = null;
+                JObject lineExtras = null;
                 // "Lines" must be present; each element must be an object, or the cast in the
                 // foreach throws.
                 foreach (JObject item in lineArray)
@@ -356,15 +356,15 @@ namespace UBLMaker
                     {
                         try
                         {
-                            // Invalid JSON in "Extras" is ignored, and linx keeps whatever an
+                            // Invalid JSON in "Extras" is ignored, and lineExtras keeps whatever an
                             // earlier line set, or stays null.
-                            linx = JObject.Parse(extraVal);
+                            lineExtras = JObject.Parse(extraVal);
                         }
                         catch { }
                     }
 
 
-                    InvoiceLines.Add(line);
+                    despatchLines.Add(line);
                 }
 
 
@@ -373,56 +373,56 @@ namespace UBLMaker
                 // One reference per key is added, each with a fresh GUID as its ID; the key name
                 // goes in DocumentTypeCode and the value in DocumentType. A missing key gives an
                 // empty DocumentType, not a skipped reference.
-                if (linx != null)
+                if (lineExtras != null)
                 {
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "CClass" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = linx.GetValue("CClass")?.ToString() ?? "" },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = lineExtras.GetValue("CClass")?.ToString() ?? "" },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "Ratio" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = linx.GetValue("Ratio")?.ToString() ?? "" },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = lineExtras.GetValue("Ratio")?.ToString() ?? "" },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "SClass" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = linx.GetValue("SClass")?.ToString() ?? "" },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = lineExtras.GetValue("SClass")?.ToString() ?? "" },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "YClass" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = linx.GetValue("YClass")?.ToString() ?? "" },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = lineExtras.GetValue("YClass")?.ToString() ?? "" },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "CLRatio" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = linx.GetValue("CLRatio")?.ToString() ?? "" },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = lineExtras.GetValue("CLRatio")?.ToString() ?? "" },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "SSize" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = linx.GetValue("SSize")?.ToString() ?? "" },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = lineExtras.GetValue("SSize")?.ToString() ?? "" },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "WRatio" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = linx.GetValue("WRatio")?.ToString() ?? "" },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = lineExtras.GetValue("WRatio")?.ToString() ?? "" },
                     });
                     // Only these four values pass through TRStringReplace; the numeric-looking
                     // class and ratio values above are stored as received.
@@ -431,28 +431,28 @@ namespace UBLMaker
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "CType" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(linx.GetValue("CType")?.ToString() ?? "") },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(lineExtras.GetValue("CType")?.ToString() ?? "") },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "EType" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(linx.GetValue("EType")?.ToString() ?? "") },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(lineExtras.GetValue("EType")?.ToString() ?? "") },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "MType" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(linx.GetValue("MType")?.ToString() ?? "") },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(lineExtras.GetValue("MType")?.ToString() ?? "") },
                     });
                     references.Add(new DespatchAdvice21.DocumentReferenceType()
                     {
                         ID = new DespatchAdvice21.IDType() { Value = Guid.NewGuid().ToString() },
                         IssueDate = despatch.IssueDate,
                         DocumentTypeCode = new DespatchAdvice21.DocumentTypeCodeType() { Value = "Lifs" },
-                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(linx.GetValue("Lifs")?.ToString() ?? "") },
+                        DocumentType = new DespatchAdvice21.DocumentTypeType() { Value = TRStringReplace(lineExtras.GetValue("Lifs")?.ToString() ?? "") },
                     });
                 }
 
@@ -474,10 +474,10 @@ namespace UBLMaker
 
 
 
-                // "Shipment" is required; without it sip is null and the next access throws.
-                var sip = (JObject)JsonDespatch.GetValue("Shipment");
+                // "Shipment" is required; without it shipmentJson is null and the next access throws.
+                var shipmentJson = (JObject)JsonDespatch.GetValue("Shipment");
                 //sevkiyat
-                var driverArray = (JArray)sip.GetValue("Drivers");
+                var driverArray = (JArray)shipmentJson.GetValue("Drivers");
                 List<DespatchAdvice21.PersonType> driverPersons = new List<DespatchAdvice21.PersonType>();
                 // A missing "Drivers" array gives an empty DriverPerson array; elements must be
                 // objects for the cast to succeed.
@@ -491,7 +491,7 @@ namespace UBLMaker
                     }));
 
                 //carrier
-                var carrierJson = (JObject)sip.GetValue("carrier");
+                var carrierJson = (JObject)shipmentJson.GetValue("carrier");
                 Invoice.Party carrier = null;
                 if (carrierJson != null)
                 {
@@ -560,7 +560,7 @@ namespace UBLMaker
                         {
                             LicensePlateID = new DespatchAdvice21.LicensePlateIDType()
                             {
-                                Value = sip.GetValue("Plaka")?.ToString() ?? "",
+                                Value = shipmentJson.GetValue("Plaka")?.ToString() ?? "",
                                 schemeID = "PLAKA"
                             }
                         },
@@ -568,22 +568,22 @@ namespace UBLMaker
                         {
                             TrainID= new DespatchAdvice21.TrainIDType()
                             {
-                                Value= sip.GetValue("TrainID")?.ToString() ?? ""
+                                Value= shipmentJson.GetValue("TrainID")?.ToString() ?? ""
                             },
                             RailCarID = new DespatchAdvice21.RailCarIDType()
                             {
-                                Value = sip.GetValue("RailCarID")?.ToString() ?? ""
+                                Value = shipmentJson.GetValue("RailCarID")?.ToString() ?? ""
                             }
                         },
                         MaritimeTransport = new DespatchAdvice21.MaritimeTransportType()
                         {
                             VesselID = new DespatchAdvice21.VesselIDType()
                             {
-                                Value = sip.GetValue("VesselID")?.ToString() ?? ""
+                                Value = shipmentJson.GetValue("VesselID")?.ToString() ?? ""
                             },
                             VesselName = new DespatchAdvice21.VesselNameType()
                             {
-                                Value = sip.GetValue("VesselName")?.ToString() ?? ""
+                                Value = shipmentJson.GetValue("VesselName")?.ToString() ?? ""
                             }
                         }
                     },
@@ -595,7 +595,7 @@ namespace UBLMaker
                 {
                     ID = new DespatchAdvice21.IDType()
                     {
-                        Value = sip.GetValue("KargoNo")?.ToString() ?? ""
+                        Value = shipmentJson.GetValue("KargoNo")?.ToString() ?? ""
                     },
                     ShipmentStage = new DespatchAdvice21.ShipmentStageType[] { shipmentStage },
                     Delivery = delivery
@@ -603,14 +603,14 @@ namespace UBLMaker
 
                 // The trailer plate is optional; without it no TransportHandlingUnit is emitted at
                 // all.
-                if (!string.IsNullOrWhiteSpace(sip.GetValue("DorsePLK")?.ToString() ?? ""))
+                if (!string.IsNullOrWhiteSpace(shipmentJson.GetValue("DorsePLK")?.ToString() ?? ""))
                 {
                     var handlingUnit = new DespatchAdvice21.TransportHandlingUnitType();
                     var equipment = new DespatchAdvice21.TransportEquipmentType();
                     equipment.ID = new DespatchAdvice21.IDType()
                     {
                         schemeID = "DORSEPLAKA",
-                        Value = sip.GetValue("DorsePLK")?.ToString() ?? ""
+                        Value = shipmentJson.GetValue("DorsePLK")?.ToString() ?? ""
                     };
                     handlingUnit.TransportEquipment = new DespatchAdvice21.TransportEquipmentType[] { equipment };
                     shipment.TransportHandlingUnit = new DespatchAdvice21.TransportHandlingUnitType[] { handlingUnit };
@@ -618,7 +618,7 @@ namespace UBLMaker
 
 
 
-                despatch.DespatchLine = InvoiceLines.ToArray();
+                despatch.DespatchLine = despatchLines.ToArray();
                 despatch.Shipment = shipment;
 
 

@@ -363,14 +363,14 @@ namespace UBLMaker
             {
                 // A foreign-currency invoice without a rate is rejected before any line is read.
                 if (string.IsNullOrWhiteSpace(JsonInvoice.GetValue("currencyRate")?.ToString() ?? "")) throw new Exception("Türklirası Olmayan Faturada Kur Zorunludur!");
-                decimal? rate = JsonInvoice.Value<decimal>("currencyRate");
+                decimal rate = JsonInvoice.Value<decimal>("currencyRate");
                 // Rate runs from the invoice currency to TRY. Example: 100 USD at a rate of 32.5
                 // is 3250 TRY.
                 Invoice.CurrencyExRate = new Invoice21.ExchangeRateType()
                 {
                     SourceCurrencyCode = new Invoice21.SourceCurrencyCodeType() { Value = Invoice.Currency },
                     TargetCurrencyCode = new Invoice21.TargetCurrencyCodeType() { Value = "TRY" },
-                    CalculationRate = new Invoice21.CalculationRateType() { Value = (decimal)rate }
+                    CalculationRate = new Invoice21.CalculationRateType() { Value = rate }
                 };
             }
 
@@ -472,15 +472,15 @@ namespace UBLMaker
                         , SubTax = new List<TaxSub>()
                     };
 
-                    var taxOne = ((JToken)line).Value<JArray>("taxes");
+                    var lTaxes = line.Value<JArray>("taxes");
 
 
 
-                    foreach (JToken txl in taxOne)
+                    foreach (JToken txl in lTaxes)
                     {
                         JObject tx = (JObject)txl;
                         var ltaxCode = tx.GetValue("taxCode")?.ToString() ?? "";
-                        var ltax = tx.GetValue("taxPercentage")?.ToString() ?? "";
+                        var ltaxPerc = tx.GetValue("taxPercentage")?.ToString() ?? "";
                         var ltaxableAmount = tx.GetValue("taxableAmount")?.ToString() ?? "";
                         var ltaxAmount = tx.GetValue("taxAmount")?.ToString() ?? "";
                         var ltaxCalSeq = tx.GetValue("calculationSequence")?.ToString() ?? "";
@@ -494,7 +494,7 @@ namespace UBLMaker
                             TaxExempCode = ltaxNemCode,
                             TaxAmount = Convert.ToDecimal(ltaxAmount),
                             Matrah = Convert.ToDecimal((ltaxableAmount.Contains("E-") ? "0" : ltaxableAmount)),
-                            Perc = Convert.ToDecimal(ltax),
+                            Perc = Convert.ToDecimal(ltaxPerc),
                             taxScheme = new Invoice.TaxScheme() { TypeCode = ltaxCode },
                             Curr = Invoice.Currency
                         };
@@ -518,13 +518,13 @@ namespace UBLMaker
 
             // Every line's tax entries are merged into one subtotal per tax code and rate. Groups
             // appear in the order each code, then each rate, is first met.
-            var ltaxx = Invoice.InvoiceLines.Select(x => x.Taxo).ToList();
+            var lineTaxes = Invoice.InvoiceLines.Select(x => x.Taxo).ToList();
 
-            var codes = ltaxx.Select(x => x.SubTax).ToList(); ;
+            var subTaxLists = lineTaxes.Select(x => x.SubTax).ToList();
 
             var sbs = new List<Invoice.TaxSub>();
 
-            codes.ForEach(x => x.ForEach(c => sbs.Add(c)));
+            subTaxLists.ForEach(x => x.ForEach(c => sbs.Add(c)));
 
             var SubTaxes = new List<Invoice.TaxSub>();
 
@@ -555,15 +555,15 @@ namespace UBLMaker
 
             // The overall tax amount is the sum of the lines' taxAmount values, not of the grouped
             // subtotals.
-            var max = new Invoice.Tax()
+            var documentTax = new Invoice.Tax()
             {
-                TaxAmount = ltaxx.Sum(x => x.TaxAmount)
+                TaxAmount = lineTaxes.Sum(x => x.TaxAmount)
                 ,
                 SubTax = SubTaxes,
                 Curr = Invoice.Currency
             };
 
-            Invoice.Taxes.Add(max);
+            Invoice.Taxes.Add(documentTax);
 
             // Lines without an allowance add nothing. With no discounts at all the sum is 0, not
             // null.
@@ -659,7 +659,7 @@ namespace UBLMaker
 
                 if (!string.IsNullOrWhiteSpace(paymentMeans))
                 {
-                    var paymentTerms = new List<Invoice21.PaymentMeansType>() { };
+                    var paymentMeansList = new List<Invoice21.PaymentMeansType>() { };
 
                     var paymentMeanss = JArray.Parse(paymentMeans);
 
@@ -670,15 +670,15 @@ namespace UBLMaker
                         // Every account gets this same payment means code.
                         pm.PaymentMeansCode = new Invoice21.PaymentMeansCodeType { Value = "42" };
 
-                        var Current = paymentM.GetValue("Currency")?.ToString() ?? "";
+                        var currency = paymentM.GetValue("Currency")?.ToString() ?? "";
                         // Each account's currency defaults to TRY on its own, whatever the invoice
                         // currency is.
-                        if (string.IsNullOrWhiteSpace(Current)) { Current = "TRY"; }
+                        if (string.IsNullOrWhiteSpace(currency)) { currency = "TRY"; }
 
                         var ID = paymentM.GetValue("ID")?.ToString() ?? "";
 
                         var fianacial = new Invoice21.FinancialAccountType()
-                        { CurrencyCode = new Invoice21.CurrencyCodeType { Value = Current }, ID = new Invoice21.IDType { Value = ID } };
+                        { CurrencyCode = new Invoice21.CurrencyCodeType { Value = currency }, ID = new Invoice21.IDType { Value = ID } };
 
                         var bankname = paymentM.GetValue("BankName")?.ToString() ?? "";
 
@@ -690,10 +690,10 @@ namespace UBLMaker
 
                         pm.PayeeFinancialAccount = fianacial;
 
-                        paymentTerms.Add(pm);
+                        paymentMeansList.Add(pm);
                     }
 
-                    Invoice.PayMeans = paymentTerms.ToArray();
+                    Invoice.PayMeans = paymentMeansList.ToArray();
                 }
             }
             catch (Exception)

@@ -213,10 +213,10 @@ namespace UBLMaker
             eSMMInvoice.SeriNo = JsonInvoice.GetValue("SerialNo")?.ToString() ?? "";
             eSMMInvoice.Currency = JsonInvoice.GetValue("currencyUnit")?.ToString() ?? "";
 
-            // Notes must be present and be an array. A missing key leaves abc null and the loop
+            // Notes must be present and be an array. A missing key leaves notes null and the loop
             // throws.
-            var abc = (Newtonsoft.Json.Linq.JArray)JsonInvoice.GetValue("Notes");
-            foreach (var item in abc)
+            var notes = (Newtonsoft.Json.Linq.JArray)JsonInvoice.GetValue("Notes");
+            foreach (var item in notes)
             {
                 eSMMInvoice.Notes.Add(item?.ToString() ?? "");
             }
@@ -226,10 +226,10 @@ namespace UBLMaker
 
             // The totals are taken as given from the JSON and are not recomputed from the lines.
             eSMMInvoice.Monetary = new Invoice.MonetaryTotal() { LineEx = JsonInvoice.Value<decimal>("lineExtensionAmount"), TaxEx = JsonInvoice.Value<decimal>("taxExclusiveAmount"), TaxIn = JsonInvoice.Value<decimal>("taxInclusiveAmount"), Payable = JsonInvoice.Value<decimal>("payableAmount") };
-            string esnd_isCopy = JsonInvoice.GetValue("isCopy")?.ToString() ?? "";
+            string isCopy = JsonInvoice.GetValue("isCopy")?.ToString() ?? "";
             // isCopy is read only when present and non-blank. Otherwise IsCopy keeps its false
             // default.
-            if (!string.IsNullOrWhiteSpace(esnd_isCopy))
+            if (!string.IsNullOrWhiteSpace(isCopy))
             {
                 eSMMInvoice.IsCopy = JsonInvoice.Value<bool>("isCopy");
             }
