@@ -250,7 +250,7 @@ namespace UblToExcel.Codes
                     archiveClient.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2453/EIArchiveWS/EFaturaArchive?wsdl");
                     archiveClient.Endpoint.Binding = App.Binding;
 
-                    var req2 = new GetEArchiveInvoiceListRequest
+                    var archiveRequest = new GetEArchiveInvoiceListRequest
                     {
                         REQUEST_HEADER = _requestHeader,
                         START_DATE = startDate,
@@ -264,22 +264,22 @@ namespace UblToExcel.Codes
                         CONTENT_TYPE = contentType == "XML" ? "XML" : contentType == "PDF" ? "PDF" : contentType == "ZIP" ? "ALL" : "XML",
                         HEADER_ONLY = downloadContent ? "N" : "Y"
                     };
-                    GetEArchiveInvoiceListResponse res2 = null;
+                    GetEArchiveInvoiceListResponse archiveResponse = null;
                     try
                     {
-                        res2 = (await archiveClient.GetEArchiveInvoiceListAsync(req2))?.GetEArchiveInvoiceListResponse;
+                        archiveResponse = (await archiveClient.GetEArchiveInvoiceListAsync(archiveRequest))?.GetEArchiveInvoiceListResponse;
                     }
                     catch (Exception ex4)
                     { }
-                    var invoices2 = res2?.INVOICE?.ToList();
-                    if (invoices2 != null)
+                    var archiveInvoices = archiveResponse?.INVOICE?.ToList();
+                    if (archiveInvoices != null)
                     {
                         foreach (INVOICE invoice in invoices)
                         {
                             invoice.HEADER.DIRECTION = dir;
                         }
 
-                        foreach (var item in invoices2)
+                        foreach (var item in archiveInvoices)
                         {
                             // E-archive entries carry only id, UUID and status here; their content
                             // is fetched later by GetInvoice.
@@ -295,9 +295,9 @@ namespace UblToExcel.Codes
                             });
                         }
                     }
-                    req2 = null;
-                    res2 = null;
-                    invoices2 = null;
+                    archiveRequest = null;
+                    archiveResponse = null;
+                    archiveInvoices = null;
                 }
 
                 return invoices.ToList();
@@ -384,7 +384,7 @@ namespace UblToExcel.Codes
                     archiveClient.Endpoint.Address = new System.ServiceModel.EndpointAddress("https://efatura.izibiz.com.tr:2453/EIArchiveWS/EFaturaArchive?wsdl");
                     archiveClient.Endpoint.Binding = App.Binding;
 
-                    var req2 = new GetEArchiveInvoiceListRequest
+                    var archiveRequest = new GetEArchiveInvoiceListRequest
                     {
                         REQUEST_HEADER = this._requestHeader,
                         START_DATE = DateTime.Now,
@@ -399,19 +399,19 @@ namespace UblToExcel.Codes
                         HEADER_ONLY = downloadContent ? "N" : "Y",
                         UUID = uuid
                     };
-                    GetEArchiveInvoiceListResponse res2 = null;
+                    GetEArchiveInvoiceListResponse archiveResponse = null;
                     try
                     {
-                        res2 = (await archiveClient.GetEArchiveInvoiceListAsync(req2))?.GetEArchiveInvoiceListResponse;
+                        archiveResponse = (await archiveClient.GetEArchiveInvoiceListAsync(archiveRequest))?.GetEArchiveInvoiceListResponse;
                     }
                     catch (Exception ex4)
                     {
                         MessageBox.Show(ex4.Message);
                     }
-                    var invoices2 = res2?.INVOICE?.OrderBy(x => x.HEADER.ISSUE_DATE).ToList();
-                    if (invoices2 != null)
+                    var archiveInvoices = archiveResponse?.INVOICE?.OrderBy(x => x.HEADER.ISSUE_DATE).ToList();
+                    if (archiveInvoices != null)
                     {
-                        foreach (var item in invoices2)
+                        foreach (var item in archiveInvoices)
                         {
                             byte[] xml = null;
                             // E-archive content arrives zipped; only the first entry is read as
@@ -450,9 +450,9 @@ namespace UblToExcel.Codes
                             xml = null;
                         }
                     }
-                    req2 = null;
-                    res2 = null;
-                    invoices2 = null;
+                    archiveRequest = null;
+                    archiveResponse = null;
+                    archiveInvoices = null;
                 }
 
                 List<MainWindow.Invoce> listing = new List<MainWindow.Invoce>();
